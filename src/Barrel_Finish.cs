@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Barrel_Finish : MonoBehaviour {
+
+	
+	/// <summary>
+	/// Every child must carry a BarrelBlast.
+	/// </summary>
+	public void ExplodeAllBarrels(){
+
+		for(int i = 0; i < transform.childCount; i++){
+			transform.GetChild(i).GetComponent<BarrelBlast>().Explode();
+		}
+
+	}
+}
