@@ -118,7 +118,7 @@ public class BarrelBlast : MonoBehaviour {
 	/// </summary>
 	IEnumerator ForceOnPlayer(){
 
-		GameObject.Find("TheBike(Clone)/Body").GetComponent<Rigidbody>().AddExplosionForce (2000, transform.position + new Vector3(0, 1.2f, 0), 20);
+		GameObject.Find("Stigma(Clone)/Body").GetComponent<Rigidbody>().AddExplosionForce (2000, transform.position + new Vector3(0, 1.2f, 0), 20);
 		yield return new WaitForEndOfFrame();
 
 		if(!finishBarrel){
@@ -129,7 +129,7 @@ public class BarrelBlast : MonoBehaviour {
 
 
 		yield return new WaitForEndOfFrame();
-		GameObject.Find("TheBike(Clone)").GetComponent<MotorcycleController>().hips.GetComponent<Rigidbody>().AddExplosionForce (2000, transform.position + new Vector3(0, 1.2f, 0), 100);
+		GameObject.Find("Stigma(Clone)").GetComponent<MotorcycleController>().hips.GetComponent<Rigidbody>().AddExplosionForce (2000, transform.position + new Vector3(0, 1.2f, 0), 100);
 
 		yield break;
 
@@ -153,13 +153,13 @@ public class BarrelBlast : MonoBehaviour {
 
 					if(obj.gameObject.layer == 8){
 
-						GameObject.Find("TheBike(Clone)/Body").GetComponent<Rigidbody>().AddExplosionForce (2000, transform.position + new Vector3(0, 1.2f, 0), 20);
+						GameObject.Find("Stigma(Clone)/Body").GetComponent<Rigidbody>().AddExplosionForce (2000, transform.position + new Vector3(0, 1.2f, 0), 20);
 
 					}
 
 					else{
 
-						GameObject.Find("TheBike(Clone)").GetComponent<MotorcycleController>().hips.GetComponent<Rigidbody>().AddExplosionForce (2000, transform.position + new Vector3(0, 1.2f, 0), 20);
+						GameObject.Find("Stigma(Clone)").GetComponent<MotorcycleController>().hips.GetComponent<Rigidbody>().AddExplosionForce (2000, transform.position + new Vector3(0, 1.2f, 0), 20);
 				
 					}
 

@@ -39,7 +39,7 @@ public class CameraLust : MonoBehaviour {
 		// The guard makes skip and tween completion run only once per flight.
 		if(!bReady){
 			bReady = true;
-			GameObject.Find("Stigma(Clone)/Bike_Body/CameraTarget").GetComponent<CameraTarget>().SetScrollCamera();
+			GameObject.Find("Stigma(Clone)/Body/CameraTarget").GetComponent<CameraTarget>().SetScrollCamera();
 			// Stops the fly-through so a skip does not fight the tween.
 			iTween.Stop(gameObject);
 			MotorcycleController.isReady = true;
@@ -55,7 +55,7 @@ public class CameraLust : MonoBehaviour {
 	public void CameraReady(){
 		if(!bReady){
 			bReady = true;
-			GameObject.Find("Stigma(Clone)/Bike_Body/CameraTarget").GetComponent<CameraTarget>().SetScrollCamera();
+			GameObject.Find("Stigma(Clone)/Body/CameraTarget").GetComponent<CameraTarget>().SetScrollCamera();
 			MotorcycleController.isReady = true;
 			camSkip.SetActive(false);
 			camScroll.SetActive(true);

@@ -13,7 +13,7 @@ public class DustEmitter : MonoBehaviour {
 	}
 
 	private void Update () {
-		if (entered) {
+		if (entered && emitDust) {
 			particles.emissionRate = 4f;
 		}else {
 			particles.emissionRate = 0f;

@@ -64,6 +64,8 @@ public class GarageBlink : MonoBehaviour {
 				}else {
 					blinkOn = true;
 				}
+				normal.SetActive(!blinkOn);
+				blink.SetActive(blinkOn);
 			}
 		}
 	}

@@ -261,6 +261,11 @@ public class MotorcycleController : MonoBehaviour
 			
 			exhaust.SetActive(false);
 			
+			if(BreakBike.bBarrelExplode)
+			{
+				GetComponent<BreakBike>().ExplodeBike();
+			}
+			
 			soundControl.Stop_BikeSounds(2);
 			
 			soundControl.Stop_BikeSounds(4);
@@ -268,6 +273,7 @@ public class MotorcycleController : MonoBehaviour
 		}
 		
 		pitch = Mathf.Clamp(pitch - Time.deltaTime*2, 0.5F, 1.8F);
+		audioSource.pitch = pitch;
 	}
 	
 	void FixedUpdate()
