@@ -188,7 +188,7 @@ namespace UnityEngine
 		static void Log(Exception e)
 		{
 			errors.Add(e);
-			Console.Error.WriteLine("Error: " + e);
+			Console.Error.WriteLine("Error: " + string.Join("\n", e.ToString().Split('\n').Take(2)));
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
