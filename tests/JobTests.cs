@@ -91,6 +91,8 @@ public class JobTests : GameTest
 		Run("release UpArrow", "frames 45");
 		Assert.NotEqual("00", Text("UI/InGame/TimerMilliSec"));
 		Bike.position = new Vector3(0.9f, 0.4f, 30f);
+		Run("frames 2");
+		Assert.Equal(0f, Bike.Find("WheelRear/DustEmitter/Dust").GetComponent<ParticleSystem>().emissionRate);
 		Run("hold DownArrow", "hold LeftArrow", "frames 4");
 		Assert.Equal(10f, bike.rearWheel.drag);
 		Assert.True(Bike.Find("Body/TailLight").GetComponent<Halo>().enabled);
@@ -133,20 +135,28 @@ public class JobTests : GameTest
 	[Fact]
 	public void FinishingSavesMoneyStarsAndTheNextLevelThenShowsTheCompleteScreen()
 	{
-		Play(0);
+		Prefs.IncrementTotalMoney(3000);
+		Play(5);
+		RiderTo(GameObject.Find("FinishPoint").transform.position);
+		Run("frames 150", "tap GameController LoadLevel_Next", "frames 45");
 		Finish();
-		Assert.Equal(120, Prefs.GetTotalMoney());
-		Assert.Equal(3, Prefs.GetLevelStarCount(0));
-		Assert.Equal(1, Prefs.GetUnlockedLevelCount());
+		Assert.Equal(3000 + 16 * 70, Prefs.GetTotalMoney());
+		Assert.Equal(3, Prefs.GetLevelStarCount(6));
+		Assert.Equal(7, Prefs.GetUnlockedLevelCount());
 		Assert.True(GameObject.Find("FinishPoint/FireworksParent/Left1").GetComponent<ParticleEmitter>().emit);
 		Assert.True(Sound.otherSounds[(int)OtherSounds.Cheer].isPlaying);
 		Run("frames 150");
 		Assert.True(Up("UI/LevelComplete"));
-		Assert.Equal("$ 120", Text("UI/LevelComplete/LevelMoney"));
+		Assert.Equal("$ 1120", Text("UI/LevelComplete/LevelMoney"));
 		Assert.True(Up("UI/LevelComplete/Star3"));
-		Assert.False(Up("UI/LevelComplete/NewStunt"));
-		Assert.False(Up("UI/LevelComplete/Stunts"));
-		Assert.False(Up("UI/LevelComplete/BikeReady"));
+		Assert.True(Up("UI/LevelComplete/NewStunt"));
+		Assert.True(Up("UI/LevelComplete/Stunts"));
+		Assert.True(Up("UI/LevelComplete/BikeReady"));
+		Assert.True(Prefs.GetBikeReadyStatus_1());
+		bool bBlink = Up("UI/LevelComplete/GarageBlink");
+		Assert.NotEqual(bBlink, Up("UI/LevelComplete/Garage"));
+		Run("frames 36");
+		Assert.NotEqual(bBlink, Up("UI/LevelComplete/GarageBlink"));
 		RiderTo(GameObject.Find("FinishPoint/Barrel_Finish/FinishBarrel1").transform.position);
 		Assert.True(RiderTrigger.bFinishBarrel);
 		Assert.False(GameObject.Find("FinishPoint/Barrel_Finish/FinishBarrel3").transform.Find("Solo").gameObject.activeSelf);
