@@ -28,6 +28,18 @@ public static class Program
 	{
 		string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
 		if (words.Length == 0 || words[0].StartsWith("#")) return;
+		try
+		{
+			Command(words);
+		}
+		catch (Exception e) when (e is FormatException || e is ArgumentException || e is IndexOutOfRangeException || e is InvalidCastException)
+		{
+			Console.WriteLine("Not understood: " + line.Trim());
+		}
+	}
+
+	static void Command(string[] words)
+	{
 		switch (words[0])
 		{
 			case "frames":

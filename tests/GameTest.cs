@@ -77,6 +77,11 @@ public abstract class GameTest : IDisposable
 			.Where(t => t.gameObject.activeSelf && t.name == type + "(Clone)").ToArray();
 	}
 
+	protected static int PlacedCount()
+	{
+		return Enumerable.Range(0, (int)Obstacles.EnumLength).Sum(i => Placed((Obstacles)i).Length);
+	}
+
 	/// <summary>Puts the bike so that the rider's trigger (1.6 above the bike) stands at the point.</summary>
 	protected static void RiderTo(Vector3 point)
 	{

@@ -66,7 +66,7 @@ public class JobTests : GameTest
 		Run("tap UI/LevelSelect/Set1/Level01 LoadLevel", "frames 45");
 		Assert.True(Up("UI/Instructions"));
 		Assert.Equal(0f, Time.timeScale);
-		Assert.Equal(40, Enumerable.Range(0, (int)Obstacles.EnumLength).Sum(i => Placed((Obstacles)i).Length));
+		Assert.Equal(40, PlacedCount());
 		Assert.Equal(new Vector3(0f, 0.7f, 0f).ToString(), Bike.position.ToString());
 		Assert.Equal(218f, GameObject.Find("FinishPoint").transform.position.x);
 		Run("tap GameController PlayInstructions");
@@ -74,7 +74,7 @@ public class JobTests : GameTest
 		Assert.False(Up("UI/InGame/CheckpointBar"));
 		Run("key PageUp");
 		Assert.Equal(1, CakeFactory.iCurrentLevel);
-		Assert.Equal(50, Enumerable.Range(0, (int)Obstacles.EnumLength).Sum(i => Placed((Obstacles)i).Length));
+		Assert.Equal(50, PlacedCount());
 	}
 
 	[Fact]
@@ -297,7 +297,7 @@ public class JobTests : GameTest
 		Run("tap GameController ClickHome", "frames 45");
 		Assert.True(Up("UI/MainMenu"));
 		Assert.Equal(0, CakeFactory.iCurrentLevel);
-		Assert.Equal(40, Enumerable.Range(0, (int)Obstacles.EnumLength).Sum(i => Placed((Obstacles)i).Length));
+		Assert.Equal(40, PlacedCount());
 		Assert.Equal(0f, Sound.bikeSounds[(int)BikeSounds.BikeIdle].volume);
 		Assert.True(Sound.menuBGM.isPlaying);
 	}

@@ -7,11 +7,6 @@ public class RuleTests : GameTest
 {
 	static readonly int[] iObstaclesPerLevel = { 40, 50, 63, 51, 50, 30, 44, 42, 41, 54, 54, 44, 54, 65, 87, 82, 97, 98, 98, 101 };
 
-	static int PlacedCount()
-	{
-		return Enumerable.Range(0, (int)Obstacles.EnumLength).Sum(i => Placed((Obstacles)i).Length);
-	}
-
 	[Fact]
 	public void PoolsAreReleasedAndReusedFromLevelToLevel()
 	{
