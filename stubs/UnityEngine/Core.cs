@@ -219,6 +219,7 @@ namespace UnityEngine
 			get { return tParent; }
 			set
 			{
+				if (value == tParent) return;
 				Vector3 v3Pos = position;
 				Quaternion qRot = rotation;
 				tParent?.children.Remove(this);
