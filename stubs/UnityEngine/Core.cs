@@ -16,8 +16,6 @@ namespace UnityEngine
 
 		public virtual string name { get; set; }
 
-		public int GetInstanceID() { return iId; }
-
 		public static implicit operator bool(Object obj) { return !(obj is null) && !obj.bDestroyed; }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)

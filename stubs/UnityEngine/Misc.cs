@@ -17,8 +17,6 @@ namespace UnityEngine
 		public static float deltaTime { get { return Engine.bInFixed ? fixedDeltaTime : Engine.fFrameDelta; } }
 
 		public static float timeScale { get { return Engine.fTimeScale; } set { Engine.fTimeScale = value; } }
-
-		public static float time { get { return Engine.fTime; } }
 	}
 
 	public enum KeyCode

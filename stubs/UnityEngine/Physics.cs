@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public enum ForceMode { Force, Impulse }
 
-	public enum RigidbodyConstraints { None = 0, FreezePositionZ = 8, FreezeRotation = 112 }
+	public enum RigidbodyConstraints { None }
 
 	public class Rigidbody : Component
 	{
@@ -119,7 +119,6 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public ContactPoint[] contacts;
-		public GameObject gameObject { get { return collider.gameObject; } }
 	}
 
 	public struct RaycastHit
@@ -136,7 +135,6 @@ namespace UnityEngine
 		{
 			switch (layerName)
 			{
-				case "Default": return 0;
 				case "Motorcycle": return 8;
 				case "Ragdoll": return 9;
 				default: return -1;
