@@ -58,7 +58,9 @@ public static class Scene
 		}).ToArray();
 		CameraLust cameraLust = Make("CameraLust").AddComponent<CameraLust>();
 		cameraLust.camSkip = Make("CamSkip", hud);
+		cameraLust.camSkip.SetActive(false);
 		cameraLust.camScroll = Make("CamScroll", hud);
+		cameraLust.camScroll.SetActive(false);
 		Make("ScrollBar", cameraLust.camScroll).AddComponent<UIScrollBar>();
 		for (int i = 0; i < 20; i++)
 		{

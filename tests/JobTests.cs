@@ -342,6 +342,7 @@ public class JobTests : GameTest
 		CameraLust cameraLust = Get<CameraLust>("CameraLust");
 		Run("tap GameController ClickPlayFromMenu", "frames 45", "tap GameController ClickPlayFromPlayerSelection", "frames 45");
 		Run("tap UI/LevelSelect/Set1/Level01 LoadLevel", "frames 45", "tap GameController PlayInstructions");
+		Assert.False(Up("UI/InGame/CamSkip") || Up("UI/InGame/CamScroll"));
 		cameraLust.SetPath(0, Vector3.zero);
 		Assert.True(Up("UI/InGame/CamSkip"));
 		Run("frames 300");

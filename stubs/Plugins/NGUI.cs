@@ -22,9 +22,9 @@ public class UITexture : Behaviour { }
 /// <summary>While enabled, scales its object from `from` to `to` over its duration, then disables itself.</summary>
 public class TweenScale : Behaviour
 {
-	public Vector3 from = Vector3.zero;
-	public Vector3 to = Vector3.one;
-	public float duration = 0.3f;
+	internal Vector3 from = Vector3.zero;
+	internal Vector3 to = Vector3.one;
+	internal float duration = 0.3f;
 	float fFactor;
 
 	void Update()

@@ -8,7 +8,7 @@ using UnityEngine;
 
 public class iTween : MonoBehaviour
 {
-	public enum EaseType { linear, easeOutBack }
+	public enum EaseType { linear }
 
 	Vector3 v3From, v3To;
 	Vector3[] v3Path;

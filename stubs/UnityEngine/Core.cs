@@ -14,7 +14,7 @@ namespace UnityEngine
 		internal readonly int iId = ++iNextId;
 		internal bool bDestroyed;
 
-		public virtual string name { get; set; }
+		public virtual string name { get; internal set; }
 
 		public static implicit operator bool(Object obj) { return !(obj is null) && !obj.bDestroyed; }
 
@@ -58,7 +58,7 @@ namespace UnityEngine
 
 		public bool activeSelf { get { return bActive; } }
 
-		public bool activeInHierarchy
+		internal bool activeInHierarchy
 		{
 			get { return bActive && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
@@ -72,7 +72,7 @@ namespace UnityEngine
 			return null;
 		}
 
-		public T[] GetComponents<T>() where T : Component
+		internal T[] GetComponents<T>() where T : Component
 		{
 			return components.OfType<T>().Where(c => !c.bDestroyed).ToArray();
 		}
@@ -136,13 +136,11 @@ namespace UnityEngine
 
 		public Transform transform { get { return gameObject.transform; } }
 
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+		public override string name { get { return gameObject.name; } internal set { gameObject.name = value; } }
 
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 	}
 
 	public class Behaviour : Component
@@ -183,7 +181,7 @@ namespace UnityEngine
 
 		public Vector3 localEulerAngles { get { return Quaternion.Normalize(v3LocalEuler); } set { v3LocalEuler = value; } }
 
-		public Vector3 lossyScale { get { return tParent == null ? v3LocalScale : Vector3.Scale(tParent.lossyScale, v3LocalScale); } }
+		internal Vector3 lossyScale { get { return tParent == null ? v3LocalScale : Vector3.Scale(tParent.lossyScale, v3LocalScale); } }
 
 		public Vector3 position
 		{
@@ -200,7 +198,7 @@ namespace UnityEngine
 		public Quaternion rotation
 		{
 			get { return tParent == null ? Quaternion.Euler(v3LocalEuler) : tParent.rotation * Quaternion.Euler(v3LocalEuler); }
-			set { v3LocalEuler = tParent == null ? value.eulerAngles : (Quaternion.Inverse(tParent.rotation) * value).eulerAngles; }
+			internal set { v3LocalEuler = tParent == null ? value.eulerAngles : (Quaternion.Inverse(tParent.rotation) * value).eulerAngles; }
 		}
 
 		public Vector3 eulerAngles
@@ -259,15 +257,13 @@ namespace UnityEngine
 		internal float fResumeAt;
 	}
 
-	public class YieldInstruction { }
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float fSeconds;
 		public WaitForSeconds(float seconds) { fSeconds = seconds; }
 	}
 
-	public sealed class WaitForEndOfFrame : YieldInstruction { }
+	public sealed class WaitForEndOfFrame { }
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public sealed class RequireComponent : Attribute

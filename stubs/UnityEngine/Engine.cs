@@ -11,7 +11,7 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		public const float fFrameTime = 1f / 60f;
+		internal const float fFrameTime = 1f / 60f;
 		internal static readonly List<GameObject> scene = new List<GameObject>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
 		static readonly List<Coroutine> routines = new List<Coroutine>();

@@ -8,13 +8,13 @@ namespace UnityEngine
 	public class AnimationState
 	{
 		public float speed = 1f;
-		public float length;
+		internal float length;
 	}
 
 	/// <summary>Named clips with a length; a clip plays for its length divided by its speed, in game time.</summary>
 	public class Animation : Behaviour
 	{
-		public Dictionary<string, AnimationState> clips = new Dictionary<string, AnimationState>();
+		readonly Dictionary<string, AnimationState> clips = new Dictionary<string, AnimationState>();
 		string sPlaying;
 		float fStarted;
 

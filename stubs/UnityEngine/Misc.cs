@@ -11,7 +11,7 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		public const float fixedDeltaTime = 0.02f;
+		internal const float fixedDeltaTime = 0.02f;
 
 		/// <summary>1/60 × timeScale for the whole frame, the fixed step inside FixedUpdate.</summary>
 		public static float deltaTime { get { return Engine.bInFixed ? fixedDeltaTime : Engine.fFrameDelta; } }
@@ -21,7 +21,7 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None, R, Escape, PageUp, PageDown, UpArrow, DownArrow, LeftArrow, RightArrow, Keypad0, Keypad5,
+		R, Escape, PageUp, PageDown, UpArrow, DownArrow, LeftArrow, RightArrow, Keypad0, Keypad5,
 		Joystick1Button1, Joystick1Button2
 	}
 
@@ -87,7 +87,6 @@ namespace UnityEngine
 		/// <summary>Where Save writes; setting it forgets what was read from the last file.</summary>
 		public static string FilePath
 		{
-			get { return sFilePath; }
 			set { sFilePath = value; values = null; }
 		}
 

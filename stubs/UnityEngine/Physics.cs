@@ -16,18 +16,17 @@ namespace UnityEngine
 		public Vector3 velocity;
 		public Vector3 angularVelocity;
 		public float drag;
-		public float angularDrag = 0.05f;
+		internal float angularDrag = 0.05f;
 		public bool isKinematic;
 		public RigidbodyConstraints constraints;
 		float fMaxAngularVelocity = 7f;
 
 		public float maxAngularVelocity
 		{
-			get { return fMaxAngularVelocity; }
 			set { fMaxAngularVelocity = value; Cap(); }
 		}
 
-		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
+		public Vector3 position { get { return transform.position; } internal set { transform.position = value; } }
 
 		void Cap()
 		{
@@ -61,19 +60,20 @@ namespace UnityEngine
 
 	public struct Bounds
 	{
-		public Vector3 center, extents;
+		internal Vector3 center;
+		public Vector3 extents;
 
-		public Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size / 2f; }
+		internal Bounds(Vector3 center, Vector3 size) { this.center = center; extents = size / 2f; }
 
-		public Vector3 min { get { return center - extents; } }
-		public Vector3 max { get { return center + extents; } }
+		internal Vector3 min { get { return center - extents; } }
+		internal Vector3 max { get { return center + extents; } }
 
-		public bool Contains(Vector3 p)
+		internal bool Contains(Vector3 p)
 		{
 			return p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y && p.z >= min.z && p.z <= max.z;
 		}
 
-		public bool Intersects(Bounds b)
+		internal bool Intersects(Bounds b)
 		{
 			return min.x < b.max.x && max.x > b.min.x && min.y < b.max.y && max.y > b.min.y && min.z < b.max.z && max.z > b.min.z;
 		}
@@ -92,7 +92,7 @@ namespace UnityEngine
 			}
 		}
 
-		public Rigidbody attachedRigidbody
+		internal Rigidbody attachedRigidbody
 		{
 			get
 			{
@@ -117,15 +117,13 @@ namespace UnityEngine
 
 	public class Collision
 	{
-		public Collider collider;
 		public ContactPoint[] contacts;
 	}
 
 	public struct RaycastHit
 	{
 		public Collider collider;
-		public Vector3 point;
-		public float distance;
+		internal float distance;
 		public Transform transform { get { return collider.transform; } }
 	}
 
@@ -189,7 +187,7 @@ namespace UnityEngine
 					tMax = Math.Min(tMax, Math.Max(t1, t2));
 				}
 				if (tMin <= tMax && tMin < hitInfo.distance)
-					hitInfo = new RaycastHit { collider = c, distance = tMin, point = origin + d * tMin };
+					hitInfo = new RaycastHit { collider = c, distance = tMin };
 			}
 			return hitInfo.collider != null;
 		}
@@ -230,8 +228,8 @@ namespace UnityEngine
 				else
 				{
 					Vector3 v3Point = (a.bounds.center + b.bounds.center) / 2f;
-					Send(a, "OnCollisionEnter", new Collision { collider = b, contacts = new[] { new ContactPoint { point = v3Point } } });
-					Send(b, "OnCollisionEnter", new Collision { collider = a, contacts = new[] { new ContactPoint { point = v3Point } } });
+					Send(a, "OnCollisionEnter", new Collision { contacts = new[] { new ContactPoint { point = v3Point } } });
+					Send(b, "OnCollisionEnter", new Collision { contacts = new[] { new ContactPoint { point = v3Point } } });
 				}
 			}
 			foreach ((Collider a, Collider b) in left)
