@@ -23,7 +23,7 @@ public static class Program
 		return 0;
 	}
 
-	/// <summary>One command: frames, key, hold, release, tap, move or show.</summary>
+	/// <summary>One command: frames, key, hold, release, tap, move, slide or show.</summary>
 	public static void Run(string line)
 	{
 		string[] words = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -59,16 +59,22 @@ public static class Program
 				return;
 			case "tap":
 			case "move":
+			case "slide":
 				GameObject go = GameObject.Find(words[1]);
 				if (go == null) Console.WriteLine("No active object " + words[1]);
 				else if (words[0] == "tap") go.SendMessage(words[2], words.Length > 3 ? words[3] : null);
-				else go.transform.position = new Vector3(Number(words[2]), Number(words[3]), Number(words[4]));
+				else if (words[0] == "move") go.transform.position = new Vector3(Number(words[2]), Number(words[3]), Number(words[4]));
+				// A drag keeps the value within 0–1 and lasts a frame.
+				else if (go.GetComponent<UISlider>()) go.GetComponent<UISlider>().value = Mathf.Clamp(Number(words[2]), 0f, 1f);
+				else if (go.GetComponent<UIScrollBar>()) go.GetComponent<UIScrollBar>().value = Mathf.Clamp(Number(words[2]), 0f, 1f);
+				else Console.WriteLine("No slider or scroll bar at " + words[1]);
+				if (words[0] == "slide") Engine.Frame();
 				return;
 			case "show":
 				Console.Write(Show());
 				return;
 			default:
-				Console.WriteLine("Commands: frames N | key K | hold K | release K | tap PATH METHOD [ARG] | move PATH X Y Z | show");
+				Console.WriteLine("Commands: frames N | key K | hold K | release K | tap PATH METHOD [ARG] | move PATH X Y Z | slide PATH VALUE | show");
 				return;
 		}
 	}
@@ -76,6 +82,8 @@ public static class Program
 	static KeyCode Key(string name) { return (KeyCode)Enum.Parse(typeof(KeyCode), name, true); }
 
 	static float Number(string s) { return float.Parse(s, CultureInfo.InvariantCulture); }
+
+	static string Level(float f) { return f.ToString("0.00", CultureInfo.InvariantCulture); }
 
 	static string Text(string path) { return GameObject.Find(path).GetComponent<UILabel>().text; }
 
@@ -95,7 +103,8 @@ public static class Program
 		s += string.Join("", Scene.screens.Select(n => GameObject.Find("UI/" + n)).Where(go => go != null)
 			.SelectMany(go => Children(go.transform)).Where(c => c.gameObject.activeSelf && c.childCount == 0 && !c.GetComponent<UILabel>())
 			.Select(c => " [" + c.name + "]"));
-		s += "\nMusic: " + (sound.menuBGM.isPlaying ? "menu" : sound.gameBGM.isPlaying ? "game" : "none") + ", time scale " + Time.timeScale.ToString("0.##", CultureInfo.InvariantCulture) + "\n";
+		s += "\nMusic: " + (sound.menuBGM.isPlaying ? "menu" : sound.gameBGM.isPlaying ? "game" : "none") + ", sound level " + Level(SoundControl.fSoundLevel)
+			+ ", music level " + Level(SoundControl.fMusicLevel) + ", time scale " + Time.timeScale.ToString("0.##", CultureInfo.InvariantCulture) + "\n";
 		if (Up("UI/InGame"))
 		{
 			s += "Level " + Text("UI/InGame/Level") + " | " + Text("UI/InGame/Money") + " | time " + Text("UI/InGame/TimerMin") + ":" + Text("UI/InGame/TimerSec") + "." + Text("UI/InGame/TimerMilliSec");

@@ -27,7 +27,7 @@ public static class Scene
 		CakeFactory cakeFactory = cake.AddComponent<CakeFactory>();
 		LevelData levelData = cake.AddComponent<LevelData>();
 		cake.AddComponent<PlayerPrefsData>();
-		BuildSound();
+		BuildSound(screen["Settings"]);
 		GameObject controller = Make("GameController", tag: "GameController");
 		TouchZone touchZone = controller.AddComponent<TouchZone>();
 		LevelLoader levelLoader = controller.AddComponent<LevelLoader>();
@@ -187,7 +187,7 @@ public static class Scene
 		return go;
 	}
 
-	static void BuildSound()
+	static void BuildSound(GameObject settings)
 	{
 		GameObject sound = Make("Sound", tag: "Sound");
 		SoundControl soundControl = sound.AddComponent<SoundControl>();
@@ -198,6 +198,8 @@ public static class Scene
 		soundControl.gameBGM = Audio(Make("GameBGM", sound), 0f, true);
 		soundControl.menuBGM = Audio(Make("MenuBGM", sound), 0f, true);
 		soundControl.menuBGM.playOnAwake = true;
+		soundControl.soundSlider = Make("Sound", settings).AddComponent<UISlider>();
+		soundControl.musicSlider = Make("Music", settings).AddComponent<UISlider>();
 	}
 
 	/// <summary>Ten level buttons, each with its lock overlay over the number and its three stars.</summary>

@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Every sound of the game, on the object tagged Sound. The arrays follow BikeSounds, OtherSounds
-/// and MenuSounds. Start sets the volumes; after that the callers set them. No bike sound starts
+/// and MenuSounds. Start reads the saved sound and music levels and sets the volumes; after that
+/// the callers set them, and the settings screen's sliders change the levels. No bike sound starts
 /// while the game is paused.
 /// </summary>
 public class SoundControl : MonoBehaviour {
@@ -20,10 +21,20 @@ public class SoundControl : MonoBehaviour {
 	public AudioSource gameBGM;
 	public AudioSource menuBGM;
 
+	public UISlider soundSlider;
+	public UISlider musicSlider;
+
 	// Set by Play_BikeStart: the idle loop follows once the start sound has ended.
 	bool bIdleNext;
 
 	void Start(){
+
+		fSoundLevel = soundSlider.value = PlayerPrefs.GetFloat("SoundLevel", 1.0f);
+		fMusicLevel = musicSlider.value = PlayerPrefs.GetFloat("MusicLevel", 1.0f);
+		SetVolumes();
+	}
+
+	void SetVolumes(){
 
 		for(int i = 0; i < bikeSounds.Length; i++){
 			bikeSounds[i].volume = fSoundLevel;
@@ -39,6 +50,15 @@ public class SoundControl : MonoBehaviour {
 	}
 
 	void Update(){
+
+		// While the settings screen is up, the sliders set the levels, heard at once.
+		if(bSettingsMenu){
+			fSoundLevel = soundSlider.value;
+			fMusicLevel = musicSlider.value;
+			PlayerPrefs.SetFloat("SoundLevel", fSoundLevel);
+			PlayerPrefs.SetFloat("MusicLevel", fMusicLevel);
+			SetVolumes();
+		}
 
 		if(bIdleNext && !bikeSounds[(int)BikeSounds.BikeStart].isPlaying){
 			bIdleNext = false;

@@ -258,12 +258,13 @@ public class JobTests : GameTest
 		Run("tap GameController ClickSettings", "frames 45");
 		Assert.True(Up("UI/Settings"));
 		Assert.Contains("Ad: interstitial (SochoSdk)", Printed());
-		Prefs.IncrementTotalMoney(7);
-		Run("tap GameController ExitSettings", "frames 45");
+		Run("slide UI/Settings/Sound 0.3", "slide UI/Settings/Music 0.5", "tap GameController ExitSettings", "frames 45");
 		Assert.True(Up("UI/MainMenu"));
+		Assert.Equal((0.3f, 0.5f), (Sound.menuSounds[0].volume, Sound.menuBGM.volume));
 		NewRun();
-		Assert.Equal(7, Prefs.GetTotalMoney());
+		Assert.Equal((0.3f, 0.5f), (Sound.bikeSounds[0].volume, Sound.menuBGM.volume));
 		Play(1);
+		Assert.Equal(0.1f, Sound.gameBGM.volume);
 		Run("key Escape", "tap GameController ClickSettingsFromPause", "frames 45");
 		Assert.True(Up("UI/Settings"));
 		Run("tap GameController ExitSettings", "frames 45");

@@ -110,6 +110,13 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) { Values()[key] = value.ToString(CultureInfo.InvariantCulture); }
 
+		public static float GetFloat(string key, float defaultValue)
+		{
+			return Values().TryGetValue(key, out string s) ? float.Parse(s, CultureInfo.InvariantCulture) : defaultValue;
+		}
+
+		public static void SetFloat(string key, float value) { Values()[key] = value.ToString("R", CultureInfo.InvariantCulture); }
+
 		public static void Save()
 		{
 			File.WriteAllLines(sFilePath, Values().Select(p => p.Key + "=" + p.Value));
