@@ -25,12 +25,14 @@ public abstract class GameTest : IDisposable
 	{
 		Console.SetOut(output);
 		PlayerPrefs.FilePath = sPrefs;
+		Engine.errors.Clear();
 		NewRun();
 	}
 
 	/// <summary>As if the game were started again: statics, scene and PlayerPrefs as a new run reads them.</summary>
 	protected void NewRun()
 	{
+		Assert.Empty(Engine.errors);
 		foreach (KeyValuePair<FieldInfo, object> pair in statics) pair.Key.SetValue(null, pair.Value);
 		PlayerPrefs.FilePath = sPrefs;
 		Scene.Build();

@@ -101,6 +101,10 @@ public class JobTests : GameTest
 		bike.body.angularVelocity = Vector3.zero;
 		Run("frames 4");
 		float fGround = bike.body.angularVelocity.z;
+		Run("release LeftArrow", "hold RightArrow");
+		bike.body.angularVelocity = Vector3.zero;
+		Run("frames 4", "release RightArrow", "hold LeftArrow");
+		Assert.True(bike.body.angularVelocity.z < 0f);
 		Bike.position = new Vector3(0.9f, 10f, 0f);
 		Run("frames 2");
 		bike.body.angularVelocity = Vector3.zero;
@@ -137,6 +141,15 @@ public class JobTests : GameTest
 	{
 		Prefs.IncrementTotalMoney(3000);
 		Play(5);
+		RiderTo(GameObject.Find("FinishPoint/Barrel_Finish/FinishBarrel1").transform.position);
+		Assert.True(RiderTrigger.bFinishBarrel);
+		Assert.False(GameObject.Find("FinishPoint/Barrel_Finish/FinishBarrel3").transform.Find("Solo").gameObject.activeSelf);
+		Run("frames 4");
+		Assert.False(MotorcycleController.crashed);
+		Bike.Find("Body").position = Placed(Obstacles.Ground_Flat)[0].position - new Vector3(0f, 1f, 0f);
+		Run("frames 300");
+		Assert.True(MotorcycleController.crashed && !Up("UI/LevelFail"));
+		Run("tap GameController ResetLevel", "frames 45");
 		RiderTo(GameObject.Find("FinishPoint").transform.position);
 		Run("frames 150", "tap GameController LoadLevel_Next", "frames 45");
 		Finish();
@@ -157,11 +170,6 @@ public class JobTests : GameTest
 		Assert.NotEqual(bBlink, Up("UI/LevelComplete/Garage"));
 		Run("frames 36");
 		Assert.NotEqual(bBlink, Up("UI/LevelComplete/GarageBlink"));
-		RiderTo(GameObject.Find("FinishPoint/Barrel_Finish/FinishBarrel1").transform.position);
-		Assert.True(RiderTrigger.bFinishBarrel);
-		Assert.False(GameObject.Find("FinishPoint/Barrel_Finish/FinishBarrel3").transform.Find("Solo").gameObject.activeSelf);
-		Run("frames 400");
-		Assert.False(Up("UI/LevelFail"));
 	}
 
 	[Fact]
@@ -324,17 +332,22 @@ public class JobTests : GameTest
 	[Fact]
 	public void ProgressLastsToTheNextRun()
 	{
+		Prefs.IncrementTotalMoney(4000);
 		Play(0);
 		Finish();
-		Prefs.SetRiderOwnedStatus(2, true);
-		Run("tap GameController QuitGame");
 		NewRun();
-		Assert.Equal(120, Prefs.GetTotalMoney());
+		Assert.Equal(4120, Prefs.GetTotalMoney());
 		Assert.Equal(3, Prefs.GetLevelStarCount(0));
 		Assert.Equal(1, Prefs.GetUnlockedLevelCount());
-		Assert.True(Prefs.GetRiderOwnedStatus(2));
-		Run("tap GameController ClickPlayFromMenu", "frames 45", "tap GameController ClickPlayFromPlayerSelection", "frames 45");
+		Run("tap GameController ClickPlayFromMenu", "frames 45", "tap UI/PlayerSelection SelectBike 1", "tap GameController ClickPlayFromPlayerSelection", "frames 45");
 		Assert.False(Up("UI/LevelSelect/Set1/Level02/Lock"));
+		Run("tap GameController ClickHome", "frames 45");
+		Play(19);
+		Run("tap GameController LoadLevel_Next", "frames 70", "tap GameController QuitGame");
+		NewRun();
+		Assert.True(Prefs.GetRiderOwnedStatus(1));
+		Assert.Equal(120, Prefs.GetTotalMoney());
+		Assert.True(Prefs.GetGameCompleteStatus());
 	}
 
 	[Fact]
@@ -355,6 +368,14 @@ public class JobTests : GameTest
 		Get<UIScrollBar>("UI/InGame/CamScroll/ScrollBar").value = 0.5f;
 		cameraLust.ScrollCamera();
 		Assert.Equal(109f, cameraLust.transform.position.x, 2);
+		Run("key UpArrow");
+		Assert.False(MotorcycleController.isReady);
+		cameraLust.gameObject.SetActive(false);
+		cameraLust.gameObject.SetActive(true);
+		cameraLust.SetPath(1, Vector3.zero);
+		Run("frames 60", "key Keypad5", "frames 10");
+		Assert.True(MotorcycleController.isReady && Up("UI/InGame/CamScroll") && !Up("UI/InGame/CamSkip"));
+		Assert.Equal(0f, cameraLust.transform.position.x);
 	}
 
 	[Fact]
@@ -368,6 +389,10 @@ public class JobTests : GameTest
 		Assert.True(Sound.menuSounds[4].isPlaying);
 		Run("frames 60");
 		Assert.False(Up("UI/InGame/Popups/BackFlip"));
+		CakeFactory.instance.ActivatePopup((int)Popups.BackFlip);
+		Assert.Equal(0f, GameObject.Find("UI/InGame/Popups/BackFlip").transform.localScale.x);
+		Run("frames 10");
+		Assert.True(GameObject.Find("UI/InGame/Popups/BackFlip").transform.localScale.x > 0f);
 		CameraTarget cameraTarget = Bike.Find("Body/CameraTarget").GetComponent<CameraTarget>();
 		SmoothFollow follow = Get<SmoothFollow>("MainCamera");
 		cameraTarget.SetReadyCamera();
@@ -402,9 +427,9 @@ public class JobTests : GameTest
 		go.SetActive(true);
 		Assert.False(buttonSwitch.buttonDown.activeSelf);
 		buttonSwitch.OnDown();
-		Assert.False(buttonSwitch.buttonUp.activeSelf);
+		Assert.Equal((false, true), (buttonSwitch.buttonUp.activeSelf, buttonSwitch.buttonDown.activeSelf));
 		buttonSwitch.OnUp();
-		Assert.False(buttonSwitch.buttonDown.activeSelf);
+		Assert.Equal((true, false), (buttonSwitch.buttonUp.activeSelf, buttonSwitch.buttonDown.activeSelf));
 		Run("hold UpArrow", "frames 2");
 		Assert.False(texture.enabled);
 		Assert.Equal(218f, go.transform.position.x);

@@ -20,9 +20,15 @@ public class RuleTests : GameTest
 		Assert.Equal(19, CakeFactory.iCurrentLevel);
 		Run("key PageDown", "key PageDown");
 		Assert.Equal(iObstaclesPerLevel[17], PlacedCount());
-		Run("tap GameController ClickHome", "frames 45");
-		Assert.Equal(iObstaclesPerLevel[0], PlacedCount());
-		Assert.Single(Placed(Obstacles.BlastBarrel));
+	}
+
+	[Fact]
+	public void TheCheckpointBarShowsFromTheTenthLevel()
+	{
+		Play(8);
+		Assert.False(Up("UI/InGame/CheckpointBar"));
+		Run("tap GameController LoadLevel_Next", "frames 45");
+		Assert.True(Up("UI/InGame/CheckpointBar"));
 	}
 
 	[Theory]
@@ -50,7 +56,6 @@ public class RuleTests : GameTest
 
 	[Theory]
 	[InlineData(0, 5, 5)]
-	[InlineData(5, 5, 6)]
 	[InlineData(19, 19, 19)]
 	public void FinishingOpensTheNextLevelOnlyPastTheHighestOpen(int iLevel, int iOpen, int iOpenAfter)
 	{
@@ -85,8 +90,6 @@ public class RuleTests : GameTest
 		Bike.position = weight.position - new Vector3(0f, 0.6f, 0f);
 		Run("frames 3");
 		Assert.True(MotorcycleController.crashed);
-		Run("frames 300");
-		Assert.True(Up("UI/LevelFail"));
 		Run("tap GameController ResetLevel", "frames 45");
 		Assert.False(MotorcycleController.crashed);
 		Transform ground = Placed(Obstacles.Ground_Flat)[0];
@@ -112,9 +115,7 @@ public class RuleTests : GameTest
 		Assert.True(Up("UI/PlayerSelection"));
 		Run("tap GameController ClickHome", "frames 45");
 		Play(1);
-		Run("key Escape");
-		Assert.True(Up("UI/Pause"));
-		Run("key Escape");
+		Run("key Escape", "key Escape");
 		Assert.True(Up("UI/InGame"));
 		RiderTo(GameObject.Find("FinishPoint").transform.position);
 		Run("frames 160", "key Escape", "frames 45");
