@@ -187,7 +187,7 @@ public class TouchZone : MonoBehaviour
 				Pause();
 				break;
 			case MenuState.Settings:
-				ClickHome();
+				ExitSettings();
 				break;
 			}
 		}
@@ -366,6 +366,7 @@ public class TouchZone : MonoBehaviour
 
 	public void Respawn()
 	{
+		menuState = MenuState.InGame;
 		GameObject.FindGameObjectWithTag("Cake").GetComponent<LevelData>().RespawnLevel();
 	}
 
@@ -686,6 +687,10 @@ public class TouchZone : MonoBehaviour
 						for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 						{
 							yield return null;
+							if (breakTransDoor)
+							{
+								yield break;
+							}
 						}
 						break;
 					}

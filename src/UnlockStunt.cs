@@ -7,7 +7,7 @@ public class UnlockStunt : MonoBehaviour
     static bool stuntUnlocked = false;
 
     // Use this for initialization
-    void Start()
+    void Awake()
     {
         newStunt.SetActive(false);
     }

@@ -170,6 +170,11 @@ public class JobTests : GameTest
 		Assert.NotEqual(bBlink, Up("UI/LevelComplete/Garage"));
 		Run("frames 36");
 		Assert.NotEqual(bBlink, Up("UI/LevelComplete/GarageBlink"));
+		NewRun();
+		Play(6);
+		Finish();
+		Run("frames 150");
+		Assert.True(Up("UI/LevelComplete/NewStunt"));
 	}
 
 	[Fact]
@@ -277,6 +282,10 @@ public class JobTests : GameTest
 		Assert.True(Up("UI/Settings"));
 		Run("tap GameController ExitSettings", "frames 45");
 		Assert.True(Up("UI/Pause"));
+		Run("tap GameController ClickSettingsFromPause", "frames 45", "slide UI/Settings/Sound 0.6", "key Escape", "frames 45");
+		Assert.True(Up("UI/Pause"));
+		NewRun();
+		Assert.Equal(0.6f, SoundControl.fSoundLevel);
 	}
 
 	[Fact]

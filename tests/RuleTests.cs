@@ -80,6 +80,8 @@ public class RuleTests : GameTest
 		Run("frames 300");
 		Assert.Equal(bRespawn, !Up("UI/LevelFail"));
 		Assert.Equal(bRespawn, Up("UI/InGame") && !MotorcycleController.crashed);
+		Run("key Escape");
+		Assert.Equal(bRespawn, Up("UI/Pause"));
 	}
 
 	[Fact]
@@ -124,5 +126,10 @@ public class RuleTests : GameTest
 		Bike.position = Placed(Obstacles.BlastBarrel)[0].position - new Vector3(0f, 0.6f, 0f);
 		Run("frames 300", "key Escape", "frames 45");
 		Assert.True(Up("UI/MainMenu"));
+		Play(1);
+		Bike.position = Placed(Obstacles.BlastBarrel)[0].position - new Vector3(0f, 0.6f, 0f);
+		while (!Up("UI/LevelFail")) Run("frames 1");
+		Run("key Escape", "frames 45");
+		Assert.True(Up("UI/MainMenu") && !Up("UI/DoorL"));
 	}
 }
