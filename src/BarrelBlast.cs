@@ -4,7 +4,7 @@ using System.Collections;
 public class BarrelBlast : MonoBehaviour {
 
 	Transform[] tBarrelPieces;
-	Vector3 v3BarrelPiecesDefaultPos;
+	Vector3[] v3BarrelPiecesDefaultPos;
 
 	ParticleSystem explosion;
 	GameObject solo;
@@ -21,13 +21,12 @@ public class BarrelBlast : MonoBehaviour {
 		// Child layout is the barrel pieces first, then the explosion particles, then the intact
 		// barrel last.
 		tBarrelPieces = new Transform[transform.childCount - 2];
+		v3BarrelPiecesDefaultPos = new Vector3[tBarrelPieces.Length];
 
 		for(int i = 0; i < tBarrelPieces.Length; i++){
 			tBarrelPieces[i] = transform.GetChild(i);
+			v3BarrelPiecesDefaultPos[i] = tBarrelPieces[i].localPosition;
 		}
-
-		// Every piece is reset to the first piece's local position when the barrel is re-enabled.
-		v3BarrelPiecesDefaultPos = tBarrelPieces[0].localPosition;
 
 		explosion = transform.GetChild(transform.childCount - 2).GetComponent<ParticleSystem>();
 		solo = transform.GetChild(transform.childCount- 1).gameObject;
@@ -50,7 +49,7 @@ public class BarrelBlast : MonoBehaviour {
 			for(int i = 0; i < tBarrelPieces.Length; i++){
 
 				tBarrelPieces[i].GetComponent<Rigidbody>().isKinematic = true;
-				tBarrelPieces[i].localPosition = v3BarrelPiecesDefaultPos;
+				tBarrelPieces[i].localPosition = v3BarrelPiecesDefaultPos[i];
 				tBarrelPieces[i].localEulerAngles = Vector3.zero;
 
 			}

@@ -88,7 +88,7 @@ public class CakeFactory : MonoBehaviour {
 			}
 			
 			// Shows hundredths of a second; 0.07s shows as "07".
-			if(fMilliSec * 100 > 9){timerMilliSec.text = (Mathf.FloorToInt(fMilliSec*100)).ToString();}
+			if(fMilliSec * 100 >= 10){timerMilliSec.text = (Mathf.FloorToInt(fMilliSec*100)).ToString();}
 			else{timerMilliSec.text = "0" + (Mathf.FloorToInt(fMilliSec*100)).ToString();}
 		}
 		

@@ -2683,7 +2683,7 @@ public class LevelData : MonoBehaviour {
         MotorcycleController.crash = MotorcycleController.crashed = false;
 
         // Two-digit display. Indices 0..8 show as 01..09, and index 9 onward shows 10 and up
-        // unpadded. The checkpoint bar is shown from index 9 on.
+        // unpadded. The checkpoint bar is shown from index 10 on, the levels with a checkpoint.
         if (CakeFactory.iCurrentLevel < 9)
         {
             cakeFactory.currentLevelDisplay.text = "0" + (CakeFactory.iCurrentLevel + 1).ToString();
@@ -2693,7 +2693,7 @@ public class LevelData : MonoBehaviour {
         else
         {
             cakeFactory.currentLevelDisplay.text = (CakeFactory.iCurrentLevel + 1).ToString();
-            levelCheckpoint.gameObject.SetActive(true);
+            levelCheckpoint.gameObject.SetActive(CakeFactory.iCurrentLevel > 9);
         }
         
         touchZone.ResetAll();

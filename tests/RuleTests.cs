@@ -23,9 +23,10 @@ public class RuleTests : GameTest
 	}
 
 	[Fact]
-	public void TheCheckpointBarShowsFromTheTenthLevel()
+	public void TheCheckpointBarShowsFromTheEleventhLevel()
 	{
-		Play(8);
+		Play(9);
+		Assert.Equal("10", Text("UI/InGame/Level"));
 		Assert.False(Up("UI/InGame/CheckpointBar"));
 		Run("tap GameController LoadLevel_Next", "frames 45");
 		Assert.True(Up("UI/InGame/CheckpointBar"));
