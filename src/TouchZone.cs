@@ -10,14 +10,13 @@ using UnityEngine;
 public class TouchZone : MonoBehaviour
 {
 	/// <summary>
-	/// Per-frame door step. The coroutines write the literal 50 instead of this constant, so a
-	/// change here must also be made there.
+	/// Per-frame door step of every transition.
 	/// </summary>
 	private const float transDoorSpeed = 50f;
 
 	/// <summary>
-	/// Distance of each door from centre when open. The coroutines write the literal 650 as well,
-	/// both for the starting pose and for the end of the opening loop.
+	/// Distance of each door from centre when open: the starting pose of every transition and the
+	/// end of its opening loop.
 	/// </summary>
 	private const float transDoorLimit = 650f;
 
@@ -297,8 +296,8 @@ public class TouchZone : MonoBehaviour
 
 	/// <summary>
 	/// Time.timeScale 0 freezes physics. The door coroutines still work while paused, because they
-	/// move a fixed 50 units per rendered frame and wait with yield return null rather than scaled
-	/// time. The interstitial request is made before the pause screen is built.
+	/// move a fixed transDoorSpeed per rendered frame and wait with yield return null rather than
+	/// scaled time. The interstitial request is made before the pause screen is built.
 	/// </summary>
 	public void Pause()
 	{
@@ -590,8 +589,8 @@ public class TouchZone : MonoBehaviour
 			yield return new WaitForSeconds(time / 3f);
 			if (bBreakCoroutine)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				bBreakCoroutine = false;
@@ -605,8 +604,8 @@ public class TouchZone : MonoBehaviour
 			yield return new WaitForSeconds(time / 2f);
 			if (bBreakCoroutine)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				bBreakCoroutine = false;
@@ -619,8 +618,8 @@ public class TouchZone : MonoBehaviour
 		}
 		if (bBreakCoroutine)
 		{
-			transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-			transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+			transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+			transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 			transDoorL.SetActive(value: false);
 			transDoorR.SetActive(value: false);
 			bBreakCoroutine = false;
@@ -630,8 +629,8 @@ public class TouchZone : MonoBehaviour
 			Time.timeScale = 1f;
 			if (bBreakCoroutine)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				bBreakCoroutine = false;
@@ -646,8 +645,8 @@ public class TouchZone : MonoBehaviour
 				breakTransDoor = false;
 				transDoorL.SetActive(value: true);
 				transDoorR.SetActive(value: true);
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				bool bSoundPlayed = false;
 				while (true)
 				{
@@ -694,13 +693,13 @@ public class TouchZone : MonoBehaviour
 						}
 						break;
 					}
-					transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-					transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+					transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+					transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 					yield return null;
 					if (breakTransDoor)
 					{
-						transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-						transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+						transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+						transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 						transDoorL.SetActive(value: false);
 						transDoorR.SetActive(value: false);
 						yield break;
@@ -713,22 +712,22 @@ public class TouchZone : MonoBehaviour
 					tranSound.Play();
 					bSoundPlayed = true;
 				}
-				while (transDoorL.transform.localPosition.x > -650f)
+				while (transDoorL.transform.localPosition.x > -transDoorLimit)
 				{
-					transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-					transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+					transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+					transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 					yield return null;
 					if (breakTransDoor)
 					{
-						transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-						transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+						transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+						transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 						transDoorL.SetActive(value: false);
 						transDoorR.SetActive(value: false);
 						yield break;
 					}
 				}
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 			}
@@ -785,8 +784,8 @@ public class TouchZone : MonoBehaviour
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
 		// Both doors start fully open at ±650. With z at -1000 they sit in front of the menus.
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		// Closing takes 13 frames: -650 + 13 × 50 = 0. The left door's x decides when both doors
 		// have met.
@@ -825,13 +824,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -849,22 +848,22 @@ public class TouchZone : MonoBehaviour
 			bSoundPlayed = true;
 		}
 		// Opening mirrors closing: 13 frames from 0 back to -650.
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		// Re-enabled only when the transition ends normally. A transition stopped by
@@ -881,8 +880,8 @@ public class TouchZone : MonoBehaviour
 		breakTransDoor = false;
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		while (true)
 		{
@@ -901,13 +900,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -920,22 +919,22 @@ public class TouchZone : MonoBehaviour
 			tranSound.Play();
 			bSoundPlayed = true;
 		}
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		doorOpened = true;
@@ -951,8 +950,8 @@ public class TouchZone : MonoBehaviour
 		breakTransDoor = false;
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		while (true)
 		{
@@ -976,13 +975,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -995,22 +994,22 @@ public class TouchZone : MonoBehaviour
 			tranSound.Play();
 			bSoundPlayed = true;
 		}
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		doorOpened = true;
@@ -1026,8 +1025,8 @@ public class TouchZone : MonoBehaviour
 		breakTransDoor = false;
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		while (true)
 		{
@@ -1049,13 +1048,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -1068,22 +1067,22 @@ public class TouchZone : MonoBehaviour
 			tranSound.Play();
 			bSoundPlayed = true;
 		}
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		doorOpened = true;
@@ -1098,8 +1097,8 @@ public class TouchZone : MonoBehaviour
 		breakTransDoor = false;
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		while (true)
 		{
@@ -1119,13 +1118,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -1138,22 +1137,22 @@ public class TouchZone : MonoBehaviour
 			tranSound.Play();
 			bSoundPlayed = true;
 		}
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		doorOpened = true;
@@ -1168,8 +1167,8 @@ public class TouchZone : MonoBehaviour
 		breakTransDoor = false;
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		while (true)
 		{
@@ -1203,13 +1202,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -1222,22 +1221,22 @@ public class TouchZone : MonoBehaviour
 			tranSound.Play();
 			bSoundPlayed = true;
 		}
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		doorOpened = true;
@@ -1253,8 +1252,8 @@ public class TouchZone : MonoBehaviour
 		breakTransDoor = false;
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		while (true)
 		{
@@ -1272,13 +1271,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -1291,22 +1290,22 @@ public class TouchZone : MonoBehaviour
 			tranSound.Play();
 			bSoundPlayed = true;
 		}
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		doorOpened = true;
@@ -1321,8 +1320,8 @@ public class TouchZone : MonoBehaviour
 		breakTransDoor = false;
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		while (true)
 		{
@@ -1342,13 +1341,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -1361,22 +1360,22 @@ public class TouchZone : MonoBehaviour
 			tranSound.Play();
 			bSoundPlayed = true;
 		}
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		doorOpened = true;
@@ -1392,8 +1391,8 @@ public class TouchZone : MonoBehaviour
 		breakTransDoor = false;
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		while (true)
 		{
@@ -1424,13 +1423,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -1443,22 +1442,22 @@ public class TouchZone : MonoBehaviour
 			tranSound.Play();
 			bSoundPlayed = true;
 		}
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		doorOpened = true;
@@ -1476,8 +1475,8 @@ public class TouchZone : MonoBehaviour
 		breakTransDoor = false;
 		transDoorL.SetActive(value: true);
 		transDoorR.SetActive(value: true);
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
 		while (true)
 		{
@@ -1490,13 +1489,13 @@ public class TouchZone : MonoBehaviour
 				}
 				break;
 			}
-			transDoorL.transform.localPosition += new Vector3(50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(-50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
@@ -1509,22 +1508,22 @@ public class TouchZone : MonoBehaviour
 			tranSound.Play();
 			bSoundPlayed = true;
 		}
-		while (transDoorL.transform.localPosition.x > -650f)
+		while (transDoorL.transform.localPosition.x > -transDoorLimit)
 		{
-			transDoorL.transform.localPosition += new Vector3(-50f, 0f, 0f);
-			transDoorR.transform.localPosition += new Vector3(50f, 0f, 0f);
+			transDoorL.transform.localPosition += new Vector3(-transDoorSpeed, 0f, 0f);
+			transDoorR.transform.localPosition += new Vector3(transDoorSpeed, 0f, 0f);
 			yield return null;
 			if (breakTransDoor)
 			{
-				transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-				transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				transDoorL.SetActive(value: false);
 				transDoorR.SetActive(value: false);
 				yield break;
 			}
 		}
-		transDoorL.transform.localPosition = new Vector3(-650f, 0f, -1000f);
-		transDoorR.transform.localPosition = new Vector3(650f, 0f, -1000f);
+		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
+		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		transDoorL.SetActive(value: false);
 		transDoorR.SetActive(value: false);
 		doorOpened = true;
