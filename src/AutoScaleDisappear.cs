@@ -16,7 +16,7 @@ public class AutoScaleDisappear : MonoBehaviour {
 		// The popup stays visible for one second after scaling starts.
 		fTimer = 1.0f;
 
-		GameObject.FindGameObjectWithTag("Sound").GetComponent<SoundControl>().Play_MenuSound(4);
+		GameObject.FindGameObjectWithTag("Sound").GetComponent<SoundControl>().Play_MenuSound((int)MenuSounds.NoMoney);
 	}
 	
 	// Update is called once per frame

@@ -79,7 +79,7 @@ public class MotorcycleController : MonoBehaviour
 		Physics.IgnoreLayerCollision(LayerMask.NameToLayer("Motorcycle"), LayerMask.NameToLayer("Ragdoll"), true);
 		Physics.IgnoreLayerCollision(LayerMask.NameToLayer("Motorcycle"), LayerMask.NameToLayer("Motorcycle"), true);
 		
-		audioSource = soundControl.bikeSounds[2];
+		audioSource = soundControl.bikeSounds[(int)BikeSounds.BikeMove];
 		// Caps wheel spin at speed. FixedUpdate reapplies this cap while accelerating.
 		frontWheel.maxAngularVelocity = rearWheel.maxAngularVelocity = speed;
 		// Riding starts locked and is unlocked by the first throttle press once isReady is set.
@@ -118,12 +118,12 @@ public class MotorcycleController : MonoBehaviour
 			cakeFactory.CheckStarConditions();
 			GameObject.FindGameObjectWithTag("GameController").GetComponent<TouchZone>().DisplayLevelComplete();
 			
-			soundControl.otherSounds[2].volume = SoundControl.fSoundLevel;
-			GameObject.FindGameObjectWithTag("Sound").GetComponent<SoundControl>().Play_OtherSounds(2);
+			soundControl.otherSounds[(int)OtherSounds.Cheer].volume = SoundControl.fSoundLevel;
+			GameObject.FindGameObjectWithTag("Sound").GetComponent<SoundControl>().Play_OtherSounds((int)OtherSounds.Cheer);
 			
-			soundControl.Stop_BikeSounds(1);
-			soundControl.Stop_BikeSounds(4);
-			soundControl.Stop_BikeSounds(3);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeLeave);
+			soundControl.Stop_BikeSounds((int)BikeSounds.Brake);
 		}
 		
 		// Fills gaps with Idle while waiting to start, so the rider is never left frozen.
@@ -222,8 +222,8 @@ public class MotorcycleController : MonoBehaviour
 		{
 			Camera.main.GetComponent<SmoothFollow>().target = hips.transform;
 			
-			soundControl.otherSounds[1].volume = SoundControl.fSoundLevel;
-			soundControl.Play_OtherSounds(1);
+			soundControl.otherSounds[(int)OtherSounds.Crash].volume = SoundControl.fSoundLevel;
+			soundControl.Play_OtherSounds((int)OtherSounds.Crash);
 			
 			tGrimRider.GetComponent<Animation>().Stop();
 			
@@ -266,10 +266,10 @@ public class MotorcycleController : MonoBehaviour
 				GetComponent<BreakBike>().ExplodeBike();
 			}
 			
-			soundControl.Stop_BikeSounds(2);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeMove);
 			
-			soundControl.Stop_BikeSounds(4);
-			soundControl.Stop_BikeSounds(1);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeLeave);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
 		}
 		
 		pitch = Mathf.Clamp(pitch - Time.deltaTime*2, 0.5F, 1.8F);
@@ -294,8 +294,8 @@ public class MotorcycleController : MonoBehaviour
 				
 				soundControl.Play_BikeMove();
 				
-				soundControl.Stop_BikeSounds(0);
-				soundControl.Stop_BikeSounds(1);
+				soundControl.Stop_BikeSounds((int)BikeSounds.BikeStart);
+				soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
 			}
 			else
 			{
@@ -324,7 +324,7 @@ public class MotorcycleController : MonoBehaviour
 				{
 					if(body.velocity.x > 0.1F)
 					{
-						soundControl.Play_BikeSounds(3);	
+						soundControl.Play_BikeSounds((int)BikeSounds.Brake);	
 					}
 				}
 			}
@@ -336,7 +336,7 @@ public class MotorcycleController : MonoBehaviour
 				DustEmitter.emitDust = false;
 				tailLight.GetComponent("Halo").GetType().GetProperty("enabled").SetValue(tailLight.GetComponent("Halo"), false, null);
 				
-				soundControl.Stop_BikeSounds(3);
+				soundControl.Stop_BikeSounds((int)BikeSounds.Brake);
 			}
 			
 			// Back lean wins when both leans are pressed.

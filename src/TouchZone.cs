@@ -210,11 +210,11 @@ public class TouchZone : MonoBehaviour
 		mainMenu.gameObject.SetActive(value: false);
 		settingsMenu.gameObject.SetActive(value: false);
 		exitMenu.gameObject.SetActive(value: false);
-		soundControl.Stop_BikeSounds(2);
-		soundControl.Stop_BikeSounds(4);
-		soundControl.Stop_BikeSounds(1);
-		soundControl.Stop_OtherSounds(1);
-		soundControl.Stop_OtherSounds(2);
+		soundControl.Stop_BikeSounds((int)BikeSounds.BikeMove);
+		soundControl.Stop_BikeSounds((int)BikeSounds.BikeLeave);
+		soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
+		soundControl.Stop_OtherSounds((int)OtherSounds.Crash);
+		soundControl.Stop_OtherSounds((int)OtherSounds.Cheer);
 		crashed.SetActive(value: false);
 	}
 
@@ -331,7 +331,7 @@ public class TouchZone : MonoBehaviour
 		}
 		else
 		{
-			soundControl.Play_BikeSounds(1);
+			soundControl.Play_BikeSounds((int)BikeSounds.BikeIdle);
 		}
 		// Game music runs at a fifth of the stored music level. For example, a level of 1 gives
 		// 0.2.
@@ -410,8 +410,8 @@ public class TouchZone : MonoBehaviour
 			// frame renders first.
 			StartCoroutine(TimeScaleZero());
 			bInstructionsDisplayed = true;
-			soundControl.Stop_BikeSounds(0);
-			soundControl.Stop_BikeSounds(1);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeStart);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
 		}
 	}
 
@@ -543,9 +543,9 @@ public class TouchZone : MonoBehaviour
 			menuState = MenuState.LevelFail;
 			CakeFactory.bLevelFail = true;
 			bBreakCoroutine = false;
-			soundControl.Stop_BikeSounds(2);
-			soundControl.Stop_BikeSounds(4);
-			soundControl.Stop_BikeSounds(1);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeMove);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeLeave);
+			soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
 			crashed.SetActive(value: true);
 		}
 	}
@@ -561,9 +561,9 @@ public class TouchZone : MonoBehaviour
 		menuState = MenuState.LevelComplete;
 		CakeFactory.bLevelComplete = true;
 		bBreakCoroutine = false;
-		soundControl.Stop_BikeSounds(2);
-		soundControl.Stop_BikeSounds(4);
-		soundControl.Stop_BikeSounds(1);
+		soundControl.Stop_BikeSounds((int)BikeSounds.BikeMove);
+		soundControl.Stop_BikeSounds((int)BikeSounds.BikeLeave);
+		soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
 	}
 
 	/// <summary>
@@ -666,10 +666,10 @@ public class TouchZone : MonoBehaviour
 							current.SetActive(value: false);
 							next.SetActive(value: true);
 							soundControl.Play_Music_Menu();
-							// Other sounds 1 and 2 are set to a seventh of the sound level. For
+							// The crash and cheer sounds are set to a seventh of the sound level. For
 							// example, a level of 0.7 gives 0.1.
-							soundControl.otherSounds[1].volume = SoundControl.fSoundLevel / 7f;
-							soundControl.otherSounds[2].volume = SoundControl.fSoundLevel / 7f;
+							soundControl.otherSounds[(int)OtherSounds.Crash].volume = SoundControl.fSoundLevel / 7f;
+							soundControl.otherSounds[(int)OtherSounds.Cheer].volume = SoundControl.fSoundLevel / 7f;
 							soundControl.StopAllSounds();
 							// The fail screen requests a full-screen ad. Every other screen shows
 							// the banner.
@@ -805,14 +805,14 @@ public class TouchZone : MonoBehaviour
 				// Cancels any fail or complete switch still waiting in MenuSwitchWait.
 				bBreakCoroutine = true;
 				soundControl.Play_Music_Menu();
-				soundControl.Stop_BikeSounds(2);
-				soundControl.Stop_BikeSounds(0);
-				soundControl.Stop_BikeSounds(4);
-				soundControl.Stop_BikeSounds(1);
-				// Bike sources 0 and 1 are muted at home. The garage loads set them back to
-				// fSoundLevel.
-				soundControl.bikeSounds[0].volume = 0f;
-				soundControl.bikeSounds[1].volume = 0f;
+				soundControl.Stop_BikeSounds((int)BikeSounds.BikeMove);
+				soundControl.Stop_BikeSounds((int)BikeSounds.BikeStart);
+				soundControl.Stop_BikeSounds((int)BikeSounds.BikeLeave);
+				soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
+				// The bike start and idle sounds are muted at home. The garage loads set them back
+				// to fSoundLevel.
+				soundControl.bikeSounds[(int)BikeSounds.BikeStart].volume = 0f;
+				soundControl.bikeSounds[(int)BikeSounds.BikeIdle].volume = 0f;
 				ad_Banner.ShowAd();
 				float tempTimer;
 				// Holds the closed doors for the frames it takes tempTimer to count from 1 down
@@ -966,8 +966,8 @@ public class TouchZone : MonoBehaviour
 				playerSelectionMenu.gameObject.SetActive(value: true);
 				levelSelectMenu.gameObject.SetActive(value: false);
 				menuState = MenuState.PlayerSelection;
-				soundControl.bikeSounds[0].volume = SoundControl.fSoundLevel;
-				soundControl.bikeSounds[1].volume = SoundControl.fSoundLevel;
+				soundControl.bikeSounds[(int)BikeSounds.BikeStart].volume = SoundControl.fSoundLevel;
+				soundControl.bikeSounds[(int)BikeSounds.BikeIdle].volume = SoundControl.fSoundLevel;
 				float tempTimer;
 				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
@@ -1039,8 +1039,8 @@ public class TouchZone : MonoBehaviour
 				playerSelectionMenu.gameObject.SetActive(value: true);
 				levelSelectMenu.gameObject.SetActive(value: false);
 				menuState = MenuState.PlayerSelection;
-				soundControl.bikeSounds[0].volume = SoundControl.fSoundLevel;
-				soundControl.bikeSounds[1].volume = SoundControl.fSoundLevel;
+				soundControl.bikeSounds[(int)BikeSounds.BikeStart].volume = SoundControl.fSoundLevel;
+				soundControl.bikeSounds[(int)BikeSounds.BikeIdle].volume = SoundControl.fSoundLevel;
 				float tempTimer;
 				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
