@@ -77,23 +77,23 @@ public class LevelData : MonoBehaviour {
         fireworksStarter = GameObject.Find("FinishPoint/FireworksParent").GetComponent<FireworksStarter>();
         tCameraLust = GameObject.Find("CameraLust").transform;
 
-        // SetupLevelObstacleOrder sets this to 20 again. The two assignments must agree, because
-        // the level arrays and the PageUp bound both use it.
-        iMaxLevel =20;
+        // SetupLevelObstacleOrder sets this again. The level arrays and the PageUp bound both use
+        // it.
+        iMaxLevel = CakeFactory.iMaxLevel;
 
         // Creates a first bike so the progress bar in Update has a body to read before any level
         // loads. SetupRamps replaces this bike on every level setup.
-        goPlayer = Instantiate(Player, Player.transform.position, Player.transform.rotation) as GameObject;
+        goPlayer = Instantiate(Player, Player.transform.position, Player.transform.rotation);
         tStigma = goPlayer.transform;
         tMainCamera = GameObject.FindGameObjectWithTag("MainCamera").transform;
         tFinishPoint = GameObject.Find("FinishPoint").transform;
         tObstacleHolder = GameObject.Find("ObstacleHolder").transform;
 
-        // 64 is a fixed type count. The obstacles and iObstaclesCount inspector arrays need at
-        // least 64 entries, or this loop and InstantiateGameObjects throw.
-        goObstacles = new GameObject[64][];
-        iActiveObstacleCount = new int[64];
-        for (int i = 0; i < 64; i++)
+        // One pool for each Obstacles type. The obstacles and iObstaclesCount inspector arrays need
+        // an entry for each type, or this loop and InstantiateGameObjects throw.
+        goObstacles = new GameObject[(int)Obstacles.EnumLength][];
+        iActiveObstacleCount = new int[(int)Obstacles.EnumLength];
+        for (int i = 0; i < (int)Obstacles.EnumLength; i++)
         {
             goObstacles[i] = new GameObject[iObstaclesCount[i]];
         }
@@ -175,7 +175,7 @@ public class LevelData : MonoBehaviour {
 
             for (int j = 0; j < goObstacles[i].Length; j++)
             {
-                goObstacles[i][j] = Instantiate(obstacles[i], new Vector3(0f, -100f, 0f), Quaternion.identity) as GameObject;
+                goObstacles[i][j] = Instantiate(obstacles[i], new Vector3(0f, -100f, 0f), Quaternion.identity);
                 goObstacles[i][j].transform.parent = tObstacleHolder;
                 goObstacles[i][j].SetActive(false);
             }
@@ -189,7 +189,7 @@ public class LevelData : MonoBehaviour {
     /// </summary>
     void SetupLevelObstacleOrder()
     {
-        iMaxLevel = 20;
+        iMaxLevel = CakeFactory.iMaxLevel;
         
         iObstacleOrder = new int[iMaxLevel][];
         v3ObstaclePositions = new Vector3[iMaxLevel][];
@@ -2487,17 +2487,17 @@ public class LevelData : MonoBehaviour {
         // three times moves copies 0, 1 and 2 of that pool, and the count ends at 3.
         for (int i = 0; i < iObstacleOrder[level].Length; i++)
         {
-            int temp = iObstacleOrder[level][i];
-            goObstacles[temp][iActiveObstacleCount[temp]].transform.position = v3ObstaclePositions[level][i];
+            int iObstacleType = iObstacleOrder[level][i];
+            goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].transform.position = v3ObstaclePositions[level][i];
             // eulerAngles sets the world rotation, so the stored values are absolute and not
             // relative to the holder's rotation.
-            goObstacles[temp][iActiveObstacleCount[temp]].transform.eulerAngles = v3ObstacleRotations[level][i];
-            goObstacles[temp][iActiveObstacleCount[temp]].transform.localScale = v3ObstacleScales[level][i];
+            goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].transform.eulerAngles = v3ObstacleRotations[level][i];
+            goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].transform.localScale = v3ObstacleScales[level][i];
 
-            goObstacles[temp][iActiveObstacleCount[temp]].SetActive(true);
+            goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].SetActive(true);
 
 
-            iActiveObstacleCount[temp]++;
+            iActiveObstacleCount[iObstacleType]++;
         }
     }    
 
@@ -2510,9 +2510,9 @@ public class LevelData : MonoBehaviour {
     {
         for (int i = 0; i < iObstacleOrder[level].Length; i++)
         {
-            int temp = iObstacleOrder[level][i];
-            iActiveObstacleCount[temp]--;
-            goObstacles[temp][iActiveObstacleCount[temp]].SetActive(false);
+            int iObstacleType = iObstacleOrder[level][i];
+            iActiveObstacleCount[iObstacleType]--;
+            goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].SetActive(false);
         }
     }
 
@@ -2532,7 +2532,7 @@ public class LevelData : MonoBehaviour {
         // Destroy takes effect at the end of the frame, so the old and new bikes both exist for
         // the rest of this frame. From here on tStigma points to the new one.
         Destroy(goPlayer);
-        goPlayer = Instantiate(Player, Player.transform.position, Player.transform.rotation) as GameObject;
+        goPlayer = Instantiate(Player, Player.transform.position, Player.transform.rotation);
         tStigma = goPlayer.transform;
         // Uses the speed chosen by the last SetStigmaSpeed call. Changing the bike mid-level only
         // takes effect at the next spawn.
@@ -2707,7 +2707,7 @@ public class LevelData : MonoBehaviour {
     public void RespawnLevel()
     {
         Destroy(goPlayer);
-        goPlayer = Instantiate(Player, Player.transform.position, Player.transform.rotation) as GameObject;
+        goPlayer = Instantiate(Player, Player.transform.position, Player.transform.rotation);
         tStigma = goPlayer.transform;
         goPlayer.GetComponent<MotorcycleController>().speed = iCurrentBikeSpeed;
         MotorcycleController.isControllable = false;
@@ -2720,24 +2720,24 @@ public class LevelData : MonoBehaviour {
         CakeFactory.bLevelFail = false;
 
         // Walks the level's copies by stepping each count down, the same way DeactivateObstacles
-        // does. The loop at 2610 raises the counts back, so the net change is zero and no copy is
+        // does. The loop below raises the counts back, so the net change is zero and no copy is
         // released.
         for (int i = 0; i < iObstacleOrder[CakeFactory.iCurrentLevel].Length; i++)
         {
-            int temp = iObstacleOrder[CakeFactory.iCurrentLevel][i];
-            iActiveObstacleCount[temp]--;
+            int iObstacleType = iObstacleOrder[CakeFactory.iCurrentLevel][i];
+            iActiveObstacleCount[iObstacleType]--;
 
-            // Every type-16 copy is toggled off and on to re-run its enable handling, wherever it
-            // stands on the track.
-            if (temp == 16)
+            // Every blast barrel copy is toggled off and on to re-run its enable handling, wherever
+            // it stands on the track.
+            if (iObstacleType == (int)Obstacles.BlastBarrel)
             {
-                goObstacles[temp][iActiveObstacleCount[temp]].SetActive(false);
-                goObstacles[temp][iActiveObstacleCount[temp]].SetActive(true);
+                goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].SetActive(false);
+                goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].SetActive(true);
             }
-            else if ((temp == 0) && (goObstacles[temp][iActiveObstacleCount[temp]].transform.position.x > respawnPos.x))
+            else if ((iObstacleType == (int)Obstacles.Star) && (goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].transform.position.x > respawnPos.x))
             {
-                goObstacles[temp][iActiveObstacleCount[temp]].SetActive(false);
-                goObstacles[temp][iActiveObstacleCount[temp]].SetActive(true);
+                goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].SetActive(false);
+                goObstacles[iObstacleType][iActiveObstacleCount[iObstacleType]].SetActive(true);
             }
         }
 
@@ -2745,8 +2745,8 @@ public class LevelData : MonoBehaviour {
         // index below zero.
         for (int i = 0; i < iObstacleOrder[CakeFactory.iCurrentLevel].Length; i++)
         {
-            int temp = iObstacleOrder[CakeFactory.iCurrentLevel][i];
-            iActiveObstacleCount[temp]++;
+            int iObstacleType = iObstacleOrder[CakeFactory.iCurrentLevel][i];
+            iActiveObstacleCount[iObstacleType]++;
         }
 
         MotorcycleController.crash = MotorcycleController.crashed = false;
