@@ -56,8 +56,7 @@ public class CakeFactory : MonoBehaviour {
 	void Start () {
 		playerPrefsData = GameObject.FindGameObjectWithTag("Cake").GetComponent<PlayerPrefsData>();
 
-		fMilliSec = 0f;
-		fMin = fSec = fMilliSec;
+		fMin = fSec = fMilliSec = 0f;
 	}
 
 	void Update(){
@@ -105,8 +104,7 @@ public class CakeFactory : MonoBehaviour {
 		// Clears both outcome flags so a replayed level starts neither failed nor complete.
 		bLevelComplete = bLevelFail = false;
 
-		fMilliSec = 0f;
-		fMin = fSec = fMilliSec;
+		fMin = fSec = fMilliSec = 0f;
 
 		timerMin.text = timerSec.text = timerMilliSec.text = "00";
 		

@@ -71,7 +71,6 @@ public class CameraTarget : MonoBehaviour {
 		float t = 0f;
 		float tempTime = 0f;
 		Vector3 iniPos = transform.localPosition;
-		Vector3 tarPos = newPos;
 		float iniDist = scriptSmoothFollow.distance;
 		float iniHeight = scriptSmoothFollow.height;
 		float iniRot = Camera.main.transform.eulerAngles.y;
@@ -81,7 +80,7 @@ public class CameraTarget : MonoBehaviour {
 			// Fixed 0.8 s tween. Distance and height use t*2 and reach their targets at 0.4 s, and
 			// Lerp clamps anything past 1.
 			t = tempTime/0.8f;
-			transform.localPosition = Vector3.Lerp(iniPos, tarPos, t);
+			transform.localPosition = Vector3.Lerp(iniPos, newPos, t);
 			scriptSmoothFollow.distance = Mathf.Lerp(iniDist, camDist, t*2f);
 			scriptSmoothFollow.height = Mathf.Lerp(iniHeight, camHeight, t*2f);
 			Camera.main.transform.eulerAngles = new Vector3(Camera.main.transform.eulerAngles.x, Mathf.SmoothStep(iniRot, camRot, t), Camera.main.transform.eulerAngles.z);
@@ -97,7 +96,6 @@ public class CameraTarget : MonoBehaviour {
 		float t = 0f;
 		float tempTime = 0f;
 		Vector3 iniPos = transform.localPosition;
-		Vector3 tarPos = newPos;
 		float iniDist = scriptSmoothFollow.distance;
 		float iniHeight = scriptSmoothFollow.height;
 		// Above 300°, the target is shifted by 360 so SmoothStep takes the short way. For example,
@@ -110,7 +108,7 @@ public class CameraTarget : MonoBehaviour {
 		while(t < 1f) {
 			tempTime += Time.deltaTime;
 			t = tempTime/duration;
-			transform.localPosition = Vector3.Lerp(iniPos, tarPos, t);
+			transform.localPosition = Vector3.Lerp(iniPos, newPos, t);
 			// Distance settles at a third of the duration, height at half.
 			scriptSmoothFollow.distance = Mathf.Lerp(iniDist, camDist, t*3f);
 			scriptSmoothFollow.height = Mathf.Lerp(iniHeight, camHeight, t*2f);

@@ -121,7 +121,7 @@ public class TouchZone : MonoBehaviour
 		soundControl = GameObject.FindGameObjectWithTag("Sound").GetComponent<SoundControl>();
 		ad_Banner = Camera.main.GetComponent<AD_Banner>();
 		ad_interstitial = Camera.main.GetComponent<AD_Interstitial>();
-		tranSound = base.gameObject.GetComponent<AudioSource>();
+		tranSound = gameObject.GetComponent<AudioSource>();
 		// All menu objects are hidden first. MenuAnim shows them again one frame later.
 		for (int i = 0; i < menuObjects.Length; i++)
 		{
@@ -219,15 +219,12 @@ public class TouchZone : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The chained assignment copies false from bStunt3 into every driving flag, and bPause is
-	/// copied from bReset the same way, so everything here ends up false.
+	/// Clears every driving flag, pause and reset.
 	/// </summary>
 	public void ResetAll()
 	{
-		bStunt3 = false;
-		bFlipBack = (bFlipFront = (bAccelerate = (bBrake = (bStunt1 = (bStunt2 = bStunt3)))));
-		bReset = false;
-		bPause = bReset;
+		bFlipBack = bFlipFront = bAccelerate = bBrake = bStunt1 = bStunt2 = bStunt3 = false;
+		bPause = bReset = false;
 		SoundControl.bPaused = false;
 		bLevelCompleted = false;
 	}
@@ -511,7 +508,7 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		if (playerPrefsData.GetUnlockedLevelCount() > 9)
 		{
-			base.gameObject.GetComponent<LevelLoader>().RightPressed();
+			gameObject.GetComponent<LevelLoader>().RightPressed();
 		}
 	}
 
@@ -682,8 +679,7 @@ public class TouchZone : MonoBehaviour
 								ad_Banner.ShowAd();
 							}
 						}
-						float tempTimer;
-						for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+						for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 						{
 							yield return null;
 							if (breakTransDoor)
@@ -756,8 +752,7 @@ public class TouchZone : MonoBehaviour
 	public void ResetRider()
 	{
 		CakeFactory.iSelectedRider = -1;
-		GarageBlink.bGarage2 = false;
-		GarageBlink.bGarage1 = GarageBlink.bGarage2;
+		GarageBlink.bGarage1 = GarageBlink.bGarage2 = false;
 		ad_Banner.HideAd();
 	}
 
@@ -814,11 +809,10 @@ public class TouchZone : MonoBehaviour
 				soundControl.bikeSounds[(int)BikeSounds.BikeStart].volume = 0f;
 				soundControl.bikeSounds[(int)BikeSounds.BikeIdle].volume = 0f;
 				ad_Banner.ShowAd();
-				float tempTimer;
 				// Holds the closed doors for the frames it takes tempTimer to count from 1 down
 				// past 0 in steps of 0.1, about ten or eleven. Float rounding decides the exact
 				// count.
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
@@ -893,8 +887,7 @@ public class TouchZone : MonoBehaviour
 				GameObject.FindGameObjectWithTag("Cake").GetComponent<LevelData>().LoadLevel();
 				bBreakCoroutine = true;
 				menuState = MenuState.InGame;
-				float tempTimer;
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
@@ -968,8 +961,7 @@ public class TouchZone : MonoBehaviour
 				menuState = MenuState.PlayerSelection;
 				soundControl.bikeSounds[(int)BikeSounds.BikeStart].volume = SoundControl.fSoundLevel;
 				soundControl.bikeSounds[(int)BikeSounds.BikeIdle].volume = SoundControl.fSoundLevel;
-				float tempTimer;
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
@@ -1041,8 +1033,7 @@ public class TouchZone : MonoBehaviour
 				menuState = MenuState.PlayerSelection;
 				soundControl.bikeSounds[(int)BikeSounds.BikeStart].volume = SoundControl.fSoundLevel;
 				soundControl.bikeSounds[(int)BikeSounds.BikeIdle].volume = SoundControl.fSoundLevel;
-				float tempTimer;
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
@@ -1111,8 +1102,7 @@ public class TouchZone : MonoBehaviour
 				instructionsPlay.SetActive(value: false);
 				instructionsHome.SetActive(value: true);
 				ad_Banner.ShowAd();
-				float tempTimer;
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
@@ -1195,8 +1185,7 @@ public class TouchZone : MonoBehaviour
 					SoundControl.bSettingsMenu = true;
 				}
 				ad_Banner.ShowAd();
-				float tempTimer;
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
@@ -1264,8 +1253,7 @@ public class TouchZone : MonoBehaviour
 				menuState = MenuState.Pause;
 				// Music stops because the pause screen is silent; LoadSettings started menu music.
 				soundControl.StopAllMusic();
-				float tempTimer;
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
@@ -1334,8 +1322,7 @@ public class TouchZone : MonoBehaviour
 				// Paging happens a frame later, after the level select screen is active.
 				StartCoroutine(LevelMenuSwitch());
 				ad_Banner.ShowAd();
-				float tempTimer;
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
@@ -1416,8 +1403,7 @@ public class TouchZone : MonoBehaviour
 				}
 				soundControl.gameBGM.volume = SoundControl.fMusicLevel / 5f;
 				soundControl.Play_Music_Game();
-				float tempTimer;
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
@@ -1482,8 +1468,7 @@ public class TouchZone : MonoBehaviour
 		{
 			if (transDoorL.transform.localPosition.x >= 0f)
 			{
-				float tempTimer;
-				for (tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
+				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
 					yield return null;
 				}
