@@ -199,23 +199,23 @@ public class TouchZone : MonoBehaviour
 	private void DisableAllMenu()
 	{
 		soundControl.StopAllSounds();
-		inGame.gameObject.SetActive(value: false);
-		playerSelectionMenu.gameObject.SetActive(value: false);
-		levelSelectMenu.gameObject.SetActive(value: false);
-		instructionsMenu.gameObject.SetActive(value: false);
-		pauseMenu.gameObject.SetActive(value: false);
-		levelFailMenu.gameObject.SetActive(value: false);
-		levelCompleteMenu.gameObject.SetActive(value: false);
-		gameCompleteMenu.gameObject.SetActive(value: false);
-		mainMenu.gameObject.SetActive(value: false);
-		settingsMenu.gameObject.SetActive(value: false);
-		exitMenu.gameObject.SetActive(value: false);
+		inGame.gameObject.SetActive(false);
+		playerSelectionMenu.gameObject.SetActive(false);
+		levelSelectMenu.gameObject.SetActive(false);
+		instructionsMenu.gameObject.SetActive(false);
+		pauseMenu.gameObject.SetActive(false);
+		levelFailMenu.gameObject.SetActive(false);
+		levelCompleteMenu.gameObject.SetActive(false);
+		gameCompleteMenu.gameObject.SetActive(false);
+		mainMenu.gameObject.SetActive(false);
+		settingsMenu.gameObject.SetActive(false);
+		exitMenu.gameObject.SetActive(false);
 		soundControl.Stop_BikeSounds((int)BikeSounds.BikeMove);
 		soundControl.Stop_BikeSounds((int)BikeSounds.BikeLeave);
 		soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
 		soundControl.Stop_OtherSounds((int)OtherSounds.Crash);
 		soundControl.Stop_OtherSounds((int)OtherSounds.Cheer);
-		crashed.SetActive(value: false);
+		crashed.SetActive(false);
 	}
 
 	/// <summary>
@@ -277,7 +277,7 @@ public class TouchZone : MonoBehaviour
 	{
 		for (int i = 0; i < menuObjects.Length; i++)
 		{
-			menuObjects[i].SetActive(value: false);
+			menuObjects[i].SetActive(false);
 		}
 		StartCoroutine(MenuAnim());
 		menuState = MenuState.MainMenu;
@@ -300,8 +300,8 @@ public class TouchZone : MonoBehaviour
 	{
 		SochoSdk.Instance.ShowInterstitial();
 		Time.timeScale = 0f;
-		inGame.gameObject.SetActive(value: false);
-		pauseMenu.gameObject.SetActive(value: true);
+		inGame.gameObject.SetActive(false);
+		pauseMenu.gameObject.SetActive(true);
 		menuState = MenuState.Pause;
 		SoundControl.bPaused = true;
 		soundControl.StopAllMusic();
@@ -320,7 +320,7 @@ public class TouchZone : MonoBehaviour
 		Time.timeScale = CakeFactory.fDefaultTimeScale;
 		SoundControl.bPaused = false;
 		DisableAllMenu();
-		inGame.gameObject.SetActive(value: true);
+		inGame.gameObject.SetActive(true);
 		menuState = MenuState.InGame;
 		if (bBreakCoroutine)
 		{
@@ -398,11 +398,11 @@ public class TouchZone : MonoBehaviour
 	{
 		if (!bInstructionsDisplayed)
 		{
-			inGame.gameObject.SetActive(value: false);
-			instructionsMenu.gameObject.SetActive(value: true);
+			inGame.gameObject.SetActive(false);
+			instructionsMenu.gameObject.SetActive(true);
 			menuState = MenuState.Instructions;
-			instructionsPlay.SetActive(value: true);
-			instructionsHome.SetActive(value: false);
+			instructionsPlay.SetActive(true);
+			instructionsHome.SetActive(false);
 			// Time is frozen at the end of this frame rather than immediately, so the instructions
 			// frame renders first.
 			StartCoroutine(TimeScaleZero());
@@ -435,8 +435,8 @@ public class TouchZone : MonoBehaviour
 	public void PlayInstructions()
 	{
 		Time.timeScale = 1f;
-		instructionsMenu.gameObject.SetActive(value: false);
-		inGame.gameObject.SetActive(value: true);
+		instructionsMenu.gameObject.SetActive(false);
+		inGame.gameObject.SetActive(true);
 		menuState = MenuState.InGame;
 		soundControl.Play_BikeStart();
 	}
@@ -524,7 +524,7 @@ public class TouchZone : MonoBehaviour
 	{
 		DisableAllMenu();
 		Time.timeScale = 1f;
-		gameCompleteMenu.gameObject.SetActive(value: true);
+		gameCompleteMenu.gameObject.SetActive(true);
 		menuState = MenuState.GameComplete;
 	}
 
@@ -543,7 +543,7 @@ public class TouchZone : MonoBehaviour
 			soundControl.Stop_BikeSounds((int)BikeSounds.BikeMove);
 			soundControl.Stop_BikeSounds((int)BikeSounds.BikeLeave);
 			soundControl.Stop_BikeSounds((int)BikeSounds.BikeIdle);
-			crashed.SetActive(value: true);
+			crashed.SetActive(true);
 		}
 	}
 
@@ -588,8 +588,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				bBreakCoroutine = false;
 				yield break;
 			}
@@ -603,8 +603,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				bBreakCoroutine = false;
 				yield break;
 			}
@@ -617,8 +617,8 @@ public class TouchZone : MonoBehaviour
 		{
 			transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 			transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-			transDoorL.SetActive(value: false);
-			transDoorR.SetActive(value: false);
+			transDoorL.SetActive(false);
+			transDoorR.SetActive(false);
 			bBreakCoroutine = false;
 		}
 		else
@@ -628,8 +628,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				bBreakCoroutine = false;
 			}
 			else
@@ -640,8 +640,8 @@ public class TouchZone : MonoBehaviour
 				yield return new WaitForEndOfFrame();
 				yield return new WaitForEndOfFrame();
 				breakTransDoor = false;
-				transDoorL.SetActive(value: true);
-				transDoorR.SetActive(value: true);
+				transDoorL.SetActive(true);
+				transDoorR.SetActive(true);
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 				bool bSoundPlayed = false;
@@ -649,7 +649,7 @@ public class TouchZone : MonoBehaviour
 				{
 					if (transDoorL.transform.localPosition.x >= 0f)
 					{
-						crashed.SetActive(value: false);
+						crashed.SetActive(false);
 						CollisionSound.bPlaySound = false;
 						// Instead of showing the fail screen, the rider respawns in levels 10 to
 						// 13 with rider above 0, and in level 14 and later with rider 2. Other
@@ -660,8 +660,8 @@ public class TouchZone : MonoBehaviour
 						}
 						else
 						{
-							current.SetActive(value: false);
-							next.SetActive(value: true);
+							current.SetActive(false);
+							next.SetActive(true);
 							soundControl.Play_Music_Menu();
 							// The crash and cheer sounds are set to a seventh of the sound level. For
 							// example, a level of 0.7 gives 0.1.
@@ -696,8 +696,8 @@ public class TouchZone : MonoBehaviour
 					{
 						transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 						transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-						transDoorL.SetActive(value: false);
-						transDoorR.SetActive(value: false);
+						transDoorL.SetActive(false);
+						transDoorR.SetActive(false);
 						yield break;
 					}
 					if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -717,15 +717,15 @@ public class TouchZone : MonoBehaviour
 					{
 						transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 						transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-						transDoorL.SetActive(value: false);
-						transDoorR.SetActive(value: false);
+						transDoorL.SetActive(false);
+						transDoorR.SetActive(false);
 						yield break;
 					}
 				}
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 			}
 		}
 	}
@@ -739,7 +739,7 @@ public class TouchZone : MonoBehaviour
 		yield return null;
 		for (int i = 0; i < menuObjects.Length; i++)
 		{
-			menuObjects[i].SetActive(value: true);
+			menuObjects[i].SetActive(true);
 		}
 		soundControl.ResetMenuMusicVolume();
 	}
@@ -758,7 +758,7 @@ public class TouchZone : MonoBehaviour
 
 	public void DisplayExitMenu()
 	{
-		exitMenu.gameObject.SetActive(value: true);
+		exitMenu.gameObject.SetActive(true);
 		ad_Banner.HideAd();
 	}
 
@@ -776,8 +776,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		// Both doors start fully open at ±650. With z at -1000 they sit in front of the menus.
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
@@ -788,14 +788,14 @@ public class TouchZone : MonoBehaviour
 		{
 			if (transDoorL.transform.localPosition.x >= 0f)
 			{
-				crashed.SetActive(value: false);
+				crashed.SetActive(false);
 				SoundControl.bSettingsMenu = false;
 				SoundControl.bPaused = true;
 				// Returning home resets the current level to 0 and reloads it.
 				CakeFactory.iCurrentLevel = 0;
 				GameObject.FindGameObjectWithTag("Cake").GetComponent<LevelData>().LoadLevel();
 				DisableAllMenu();
-				mainMenu.gameObject.SetActive(value: true);
+				mainMenu.gameObject.SetActive(true);
 				StartMenuAnimation();
 				// Cancels any fail or complete switch still waiting in MenuSwitchWait.
 				bBreakCoroutine = true;
@@ -825,8 +825,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			// The doors start at x = -650, so the x ≤ 100 test holds from the first step. The
@@ -851,15 +851,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		// Re-enabled only when the transition ends normally. A transition stopped by
 		// breakTransDoor leaves doorOpened for its successor to set.
 		doorOpened = true;
@@ -872,8 +872,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
@@ -883,7 +883,7 @@ public class TouchZone : MonoBehaviour
 			{
 				// Resume restores time and sound before the level reloads behind the closed doors.
 				Resume();
-				crashed.SetActive(value: false);
+				crashed.SetActive(false);
 				GameObject.FindGameObjectWithTag("Cake").GetComponent<LevelData>().LoadLevel();
 				bBreakCoroutine = true;
 				menuState = MenuState.InGame;
@@ -900,8 +900,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -921,15 +921,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		doorOpened = true;
 	}
 
@@ -941,8 +941,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
@@ -955,9 +955,9 @@ public class TouchZone : MonoBehaviour
 				// Cancels any pending fail or complete switch. LoadGame sets the same state as
 				// this, but raises the flag before DisableAllMenu.
 				bBreakCoroutine = true;
-				mainMenu.gameObject.SetActive(value: false);
-				playerSelectionMenu.gameObject.SetActive(value: true);
-				levelSelectMenu.gameObject.SetActive(value: false);
+				mainMenu.gameObject.SetActive(false);
+				playerSelectionMenu.gameObject.SetActive(true);
+				levelSelectMenu.gameObject.SetActive(false);
 				menuState = MenuState.PlayerSelection;
 				soundControl.bikeSounds[(int)BikeSounds.BikeStart].volume = SoundControl.fSoundLevel;
 				soundControl.bikeSounds[(int)BikeSounds.BikeIdle].volume = SoundControl.fSoundLevel;
@@ -974,8 +974,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -995,15 +995,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		doorOpened = true;
 	}
 
@@ -1015,8 +1015,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
@@ -1027,9 +1027,9 @@ public class TouchZone : MonoBehaviour
 				SoundControl.bPaused = false;
 				bBreakCoroutine = true;
 				DisableAllMenu();
-				mainMenu.gameObject.SetActive(value: false);
-				playerSelectionMenu.gameObject.SetActive(value: true);
-				levelSelectMenu.gameObject.SetActive(value: false);
+				mainMenu.gameObject.SetActive(false);
+				playerSelectionMenu.gameObject.SetActive(true);
+				levelSelectMenu.gameObject.SetActive(false);
 				menuState = MenuState.PlayerSelection;
 				soundControl.bikeSounds[(int)BikeSounds.BikeStart].volume = SoundControl.fSoundLevel;
 				soundControl.bikeSounds[(int)BikeSounds.BikeIdle].volume = SoundControl.fSoundLevel;
@@ -1046,8 +1046,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -1067,15 +1067,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		doorOpened = true;
 	}
 
@@ -1086,8 +1086,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
@@ -1095,12 +1095,12 @@ public class TouchZone : MonoBehaviour
 		{
 			if (transDoorL.transform.localPosition.x >= 0f)
 			{
-				crashed.SetActive(value: false);
-				instructionsMenu.gameObject.SetActive(value: true);
-				mainMenu.gameObject.SetActive(value: false);
+				crashed.SetActive(false);
+				instructionsMenu.gameObject.SetActive(true);
+				mainMenu.gameObject.SetActive(false);
 				menuState = MenuState.Instructions;
-				instructionsPlay.SetActive(value: false);
-				instructionsHome.SetActive(value: true);
+				instructionsPlay.SetActive(false);
+				instructionsHome.SetActive(true);
 				ad_Banner.ShowAd();
 				for (float tempTimer = 1f; tempTimer >= 0f; tempTimer -= 0.1f)
 				{
@@ -1115,8 +1115,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -1136,15 +1136,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		doorOpened = true;
 	}
 
@@ -1155,8 +1155,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
@@ -1168,8 +1168,8 @@ public class TouchZone : MonoBehaviour
 				// pause, time stays frozen and settings return to the pause screen.
 				if (!paused)
 				{
-					mainMenu.gameObject.SetActive(value: false);
-					settingsMenu.gameObject.SetActive(value: true);
+					mainMenu.gameObject.SetActive(false);
+					settingsMenu.gameObject.SetActive(true);
 					menuState = MenuState.Settings;
 					bSettingsHome = true;
 					SoundControl.bSettingsMenu = true;
@@ -1177,8 +1177,8 @@ public class TouchZone : MonoBehaviour
 				else
 				{
 					Time.timeScale = 0f;
-					pauseMenu.gameObject.SetActive(value: false);
-					settingsMenu.gameObject.SetActive(value: true);
+					pauseMenu.gameObject.SetActive(false);
+					settingsMenu.gameObject.SetActive(true);
 					menuState = MenuState.Settings;
 					bSettingsHome = false;
 					soundControl.Play_Music_Menu();
@@ -1198,8 +1198,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -1219,15 +1219,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		doorOpened = true;
 	}
 
@@ -1239,8 +1239,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
@@ -1248,8 +1248,8 @@ public class TouchZone : MonoBehaviour
 		{
 			if (transDoorL.transform.localPosition.x >= 0f)
 			{
-				settingsMenu.gameObject.SetActive(value: false);
-				pauseMenu.gameObject.SetActive(value: true);
+				settingsMenu.gameObject.SetActive(false);
+				pauseMenu.gameObject.SetActive(true);
 				menuState = MenuState.Pause;
 				// Music stops because the pause screen is silent; LoadSettings started menu music.
 				soundControl.StopAllMusic();
@@ -1266,8 +1266,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -1287,15 +1287,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		doorOpened = true;
 	}
 
@@ -1306,8 +1306,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
@@ -1316,8 +1316,8 @@ public class TouchZone : MonoBehaviour
 			if (transDoorL.transform.localPosition.x >= 0f)
 			{
 				DisableAllMenu();
-				playerSelectionMenu.gameObject.SetActive(value: false);
-				levelSelectMenu.gameObject.SetActive(value: true);
+				playerSelectionMenu.gameObject.SetActive(false);
+				levelSelectMenu.gameObject.SetActive(true);
 				menuState = MenuState.LevelSelection;
 				// Paging happens a frame later, after the level select screen is active.
 				StartCoroutine(LevelMenuSwitch());
@@ -1335,8 +1335,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -1356,15 +1356,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		doorOpened = true;
 	}
 
@@ -1376,8 +1376,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
@@ -1389,7 +1389,7 @@ public class TouchZone : MonoBehaviour
 				// A level always starts at time scale 1, even if it was entered from a paused or
 				// slowed state.
 				Time.timeScale = 1f;
-				inGame.gameObject.SetActive(value: true);
+				inGame.gameObject.SetActive(true);
 				menuState = MenuState.InGame;
 				// Level 0 shows the instructions the first time through, instead of playing the
 				// bike start sound.
@@ -1416,8 +1416,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -1437,15 +1437,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		doorOpened = true;
 	}
 
@@ -1459,8 +1459,8 @@ public class TouchZone : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 		yield return new WaitForEndOfFrame();
 		breakTransDoor = false;
-		transDoorL.SetActive(value: true);
-		transDoorR.SetActive(value: true);
+		transDoorL.SetActive(true);
+		transDoorR.SetActive(true);
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
 		bool bSoundPlayed = false;
@@ -1481,8 +1481,8 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 			if (!(transDoorL.transform.localPosition.x <= 100f) || tranSound.isPlaying || bSoundPlayed)
@@ -1502,15 +1502,15 @@ public class TouchZone : MonoBehaviour
 			{
 				transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 				transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-				transDoorL.SetActive(value: false);
-				transDoorR.SetActive(value: false);
+				transDoorL.SetActive(false);
+				transDoorR.SetActive(false);
 				yield break;
 			}
 		}
 		transDoorL.transform.localPosition = new Vector3(-transDoorLimit, 0f, -1000f);
 		transDoorR.transform.localPosition = new Vector3(transDoorLimit, 0f, -1000f);
-		transDoorL.SetActive(value: false);
-		transDoorR.SetActive(value: false);
+		transDoorL.SetActive(false);
+		transDoorR.SetActive(false);
 		doorOpened = true;
 	}
 }
