@@ -13,7 +13,7 @@ public class AddExplosionForce : MonoBehaviour {
 
 		// Force 450 and radius 200 push the part away from the blast point.
 		GetComponent<Rigidbody>().AddExplosionForce(450, explosionPos, 200);
-		// Reparented so the part stays with the level object instead of the bike.
+		// Reparented to the bike's root, so the part no longer follows the body it sat on.
 		transform.parent = GameObject.Find("Stigma(Clone)").transform;
 
 	}
