@@ -663,8 +663,8 @@ public class TouchZone : MonoBehaviour
 							current.SetActive(false);
 							next.SetActive(true);
 							soundControl.Play_Music_Menu();
-							// The crash and cheer sounds are set to a seventh of the sound level. For
-							// example, a level of 0.7 gives 0.1.
+							// The crash and cheer sounds are set to a seventh of the sound level.
+							// For example, a level of 0.7 gives 0.1.
 							soundControl.otherSounds[(int)OtherSounds.Crash].volume = SoundControl.fSoundLevel / 7f;
 							soundControl.otherSounds[(int)OtherSounds.Cheer].volume = SoundControl.fSoundLevel / 7f;
 							soundControl.StopAllSounds();
